@@ -1,0 +1,76 @@
+using System;
+
+namespace Elrenex.Wms.Web.Domain
+{
+    /// <summary>
+    /// Ware and document lines hold the manufacturer as plain text in a Manufacturer property, not
+    /// as an id, so they are not tied to a row of this type.
+    /// </summary>
+    public class Manufacturer : ModelBase
+    {
+        public Manufacturer()
+        {
+        }
+        /// <summary>
+        /// Name is the only identifying field here. Unlike most master records, this type has no
+        /// Code.
+        /// </summary>
+        public string Name { get; set; }
+
+        /// <summary>
+        /// 助记符
+        /// </summary>
+        public string Mnemocode { get; set; }
+        /// <summary>
+        /// 联系人
+        /// </summary>
+        public string Liaison { get; set; }
+
+        /// <summary>
+        /// 联系电话
+        /// </summary>
+        public string Tel { get; set; }
+        /// <summary>
+        /// 传真
+        /// </summary>
+        public string Fax { get; set; }
+        /// <summary>
+        /// 电子邮箱
+        /// </summary>
+        public string Email { get; set; }
+
+        /// <summary>
+        ///地址
+        /// </summary>
+        public string Address { get; set; }
+        public string Remark { get; set; }
+
+        /// <summary>
+        /// 创建时间
+        /// </summary>
+        public DateTime? CreatedTime { get; set; }
+
+        /// <summary>
+        /// 创建人
+        /// </summary>
+        public string CreatedName { get; set; }
+
+        /// <summary>
+        /// 修改时间
+        /// </summary>
+        public DateTime? ModifiedTime { get; set; }
+
+        /// <summary>
+        /// 修改人
+        /// </summary>
+        public string ModifiedName { get; set; }
+
+        /// <summary>
+        /// Shallow copy. All fields declared here are strings or nullable dates.
+        /// </summary>
+        public Manufacturer Clone()
+        {
+            return (Manufacturer)this.MemberwiseClone();
+        }
+    }
+}

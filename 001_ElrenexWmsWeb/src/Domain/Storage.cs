@@ -1,0 +1,48 @@
+using System;
+
+namespace Elrenex.Wms.Web.Domain
+{
+    /// <summary>
+    /// Ware and Area point at this by StorageId and also keep a copied StorageName, so set both
+    /// together.
+    /// </summary>
+    public class Storage : ModelBase
+    {
+        public Storage()
+        {
+        }
+
+        public string Name { get; set; }
+        public string Code { get; set; }
+
+        public string Remark { get; set; }
+
+        /// <summary>
+        /// 创建时间
+        /// </summary>
+        public DateTime? CreatedTime { get; set; }
+
+        /// <summary>
+        /// 创建人
+        /// </summary>
+        public string CreatedName { get; set; }
+
+        /// <summary>
+        /// 修改时间
+        /// </summary>
+        public DateTime? ModifiedTime { get; set; }
+
+        /// <summary>
+        /// 修改人
+        /// </summary>
+        public string ModifiedName { get; set; }
+
+        /// <summary>
+        /// Shallow copy of strings and nullable dates.
+        /// </summary>
+        public Storage Clone()
+        {
+            return (Storage)this.MemberwiseClone();
+        }
+    }
+}

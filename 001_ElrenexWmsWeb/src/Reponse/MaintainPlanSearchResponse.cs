@@ -1,0 +1,11 @@
+using Elrenex.Wms.Web.Domain;
+
+namespace Elrenex.Wms.Web.Reponse
+{
+    /// <summary>
+    /// Paged MaintainPlan results. MaintainPlanItemsResponse lists MaintainPlanItem unpaged.
+    /// </summary>
+    public class MaintainPlanSearchResponse : WebPageResponse<MaintainPlan>
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using Elrenex.Wms.Web.Domain;
+using System.Collections.Generic;
+
+namespace Elrenex.Wms.Web.Reponse
+{
+    /// <summary>
+    /// An unpaged list of WareAnnex. No members of its own.
+    /// </summary>
+    public class QueryWareAnnexResponse : WebResponse<IList<WareAnnex>>
+    {
+    }
+}

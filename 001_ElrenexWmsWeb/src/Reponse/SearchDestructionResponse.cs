@@ -1,0 +1,11 @@
+using Elrenex.Wms.Web.Domain;
+
+namespace Elrenex.Wms.Web.Reponse
+{
+    /// <summary>
+    /// Paged Destruction results. QueryDestructionItemResponse lists DestructionItem unpaged.
+    /// </summary>
+    public class SearchDestructionResponse : WebPageResponse<Destruction>
+    {
+    }
+}

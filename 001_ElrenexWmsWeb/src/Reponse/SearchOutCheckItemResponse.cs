@@ -1,0 +1,11 @@
+using Elrenex.Wms.Web.Domain;
+
+namespace Elrenex.Wms.Web.Reponse
+{
+    /// <summary>
+    /// Paged OutCheckItem results. QueryOutCheckItemResponse is the unpaged list form.
+    /// </summary>
+    public class SearchOutCheckItemResponse : WebPageResponse<OutCheckItem>
+    {
+    }
+}

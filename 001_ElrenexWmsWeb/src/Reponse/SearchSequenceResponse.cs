@@ -1,0 +1,10 @@
+using Elrenex.Wms.Web.Domain;
+
+namespace Elrenex.Wms.Web.Reponse
+{
+    /// <summary>
+    /// Named page type for Sequence results; it adds no members to WebPageResponse.
+    /// </summary>
+    public class SearchSequenceResponse : WebPageResponse<Sequence>
+    { }
+}

@@ -1,0 +1,25 @@
+using Elrenex.Wms.Web.Reponse;
+using System.Web;
+using System.Web.Http;
+
+namespace Elrenex.Wms.Web.Reqeust
+{
+    /// <summary>
+    /// 取消损益单
+    /// </summary>
+    public class CancelDefectRequest : WebRequest<WebResponse>
+    {
+        /// <summary>
+        /// Id
+        /// </summary>
+        public string Id { get; set; }
+
+        /// <summary>
+        /// Id is put into the path as is. Set it before this URL is read; a null Id gives a path
+        /// that ends in a slash.
+        /// </summary>
+        public override string RequestUrl => "/defect/cancel/" + Id;
+
+        public override HttpMethod Method => HttpMethod.POST;
+    }
+}

@@ -1,0 +1,14 @@
+namespace Elrenex.Wms.Web.Reqeust
+{
+    public class DeleteWaveOrderRequest : WebRequest<WebResponse>
+    {
+        public string Id { get; set; }
+
+        /// <summary>
+        /// The Id goes only into the path. A null Id ends the URL with "/delete/".
+        /// </summary>
+        public override string RequestUrl => "/waveOrder/delete/" + Id;
+
+        public override HttpMethod Method => HttpMethod.POST;
+    }
+}

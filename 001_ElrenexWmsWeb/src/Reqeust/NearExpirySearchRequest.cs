@@ -1,0 +1,37 @@
+using Elrenex.Wms.Web.Reponse;
+
+namespace Elrenex.Wms.Web.Reqeust
+{
+    /// <summary>
+    /// Paged search. Keyword is a separate filter from code and name, and all three reach Add even
+    /// when null.
+    /// </summary>
+    public class NearExpirySearchRequest : WebPageRequest<NearExpirySearchResponse>
+    {
+        public string Keyword { get; set; }
+        public string Code { get; set; }
+
+        public string Name { get; set; }
+
+        public override string RequestUrl
+        {
+            get { return "/nearExpiry/list"; }
+        }
+
+        public override HttpMethod Method
+        {
+            get { return HttpMethod.GET; }
+        }
+
+        public override System.Collections.Generic.IDictionary<string, object> RequestParams
+        {
+            get
+            {
+                Add("keyword", Keyword);
+                Add("code", Code);
+                Add("name", Name);
+                return base.RequestParams;
+            }
+        }
+    }
+}

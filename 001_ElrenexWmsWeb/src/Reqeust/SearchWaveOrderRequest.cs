@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Elrenex.Wms.Web.Reponse;
+
+namespace Elrenex.Wms.Web.Reqeust
+{
+    public class SearchWaveOrderRequest : WebPageRequest<SearchWaveOrderResponse>
+    {
+        public SearchWaveOrderRequest()
+        {
+            // States is read-only and created here, so callers add to it rather than replace it.
+            States = new List<int>();
+        }
+        public DateTime? Start { get; set; }
+        public DateTime? End { get; set; }
+        public string Code { get; set; }
+        public IList<int> States { get; }
+        public override string RequestUrl => "/waveorder/list";
+        public override HttpMethod Method => HttpMethod.GET;
+
+        public override IDictionary<string, object> RequestParams
+        {
+            get
+            {
+                Add("start", Start);
+                Add("end", End);
+                // States {1, 2} is sent as "1,2". An empty list becomes an empty string, which is
+                // still passed to Add.
+                Add("state", string.Join(",", States.Select(x => x.ToString())));
+                Add("code", Code);
+                return base.RequestParams;
+            }
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+
+namespace Elrenex.Wms.Web.Reqeust
+{
+    /// <summary>
+    /// Posts an owner to /owner/update with the same contact fields as ShipperUpdateRequest, but
+    /// without drivers or vehicles.
+    /// </summary>
+    public class UpdateOwnerRequest : WebRequest<WebResponse>
+    {
+        public string Id { get; set; }
+
+        public string Code { get; set; }
+
+        public string Name { get; set; }
+
+        public string Mnemocode { get; set; }
+
+        public string Liaison { get; set; }
+
+        public string Tel { get; set; }
+
+        public string Fax { get; set; }
+
+        public string Email { get; set; }
+
+        public string Address { get; set; }
+
+        public string Remark { get; set; }
+
+        public override string RequestUrl => "/owner/update";
+
+        public override HttpMethod Method => HttpMethod.POST;
+
+        public override IDictionary<string, object> RequestParams
+        {
+            get
+            {
+                // Each read calls Add again for all ten keys with the current values.
+                Add("id", Id);
+                Add("code", Code);
+                Add("name", Name);
+                Add("mnemocode", Mnemocode);
+                Add("liaison", Liaison);
+                Add("tel", Tel);
+                Add("fax", Fax);
+                Add("email", Email);
+                Add("address", Address);
+                Add("remark", Remark);
+                return base.RequestParams;
+            }
+        }
+    }
+}

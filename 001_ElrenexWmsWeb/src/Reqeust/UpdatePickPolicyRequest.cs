@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+
+namespace Elrenex.Wms.Web.Reqeust
+{
+    public class UpdatePickPolicyRequest : WebRequest<WebResponse>
+    {
+        public string Id { get; set; }
+
+        public string Name { get; set; }
+
+        /// <summary>
+        /// Level and the three bools are non-nullable, so they are always passed, as 0 or false
+        /// when unset.
+        /// </summary>
+        public int Level { get; set; }
+
+        /// <summary>
+        /// The limits are nullable, so an unset one goes to Add as null. WareQty is decimal; the
+        /// others are int.
+        /// </summary>
+        public int? OrderQty { get; set; }
+        public int? VarietyQty { get; set; }
+        public int? LocationQty { get; set; }
+        public int? ChannelQty { get; set; }
+        public bool SameWarehouse { get; set; }
+        public bool SameChannel { get; set; }
+        public bool SameArea { get; set; }
+        public decimal? WareQty { get; set; }
+
+        public string Remark { get; set; }
+        public override string RequestUrl => "/policy/pick/update";
+
+        public override HttpMethod Method => HttpMethod.POST;
+
+        public override IDictionary<string, object> RequestParams
+        {
+            get
+            {
+                // Same keys as CreatePickPolicyRequest plus "id". Keep both lists in step when
+                // adding a field.
+                Add("id", Id);
+                Add("level", Level);
+                Add("channelQty", ChannelQty);
+                Add("locationQty", LocationQty);
+                Add("orderQty", OrderQty);
+                Add("sameArea", SameArea);
+                Add("sameChannel", SameChannel);
+                Add("sameWarehouse", SameWarehouse);
+                Add("varietyQty", VarietyQty);
+                Add("wareQty", WareQty);
+                Add("name", Name);
+                Add("remark", Remark);
+                return base.RequestParams;
+            }
+        }
+    }
+}

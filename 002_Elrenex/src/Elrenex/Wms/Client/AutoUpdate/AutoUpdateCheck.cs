@@ -1,0 +1,52 @@
+using Elrenex.Api;
+using Elrenex.Api.Reponse;
+using Elrenex.Api.Reqeust;
+using System;
+
+namespace Elrenex.Wms.Client.AutoUpdate
+{
+    /**
+     * 通用的自动升级检查类
+     */
+    public static class AutoUpdateCheck
+    {
+        private static string APP_CODE = "0003";
+
+        private const string URL = "http://203.0.113.10";
+        /**
+         * 检查出来一个APP对象，否则null
+         */
+        public static bool Check(out ElrenexSDK.Domain.App app)
+        {
+            app = null;
+
+            IWebApiClient client = new DefaultWebApiClient(URL);
+            CheckAppRequest request = new CheckAppRequest();
+            request.Code = APP_CODE;
+
+            try
+            {
+                // Any failure here, whether network or parsing, is swallowed and reported as no
+                // update.
+                CheckAppResponse response = client.Execute<CheckAppResponse>(request);
+                if (response.IsSuccess())
+                {
+                    app = response.Data;
+                    // Compares version strings as text, not as Version objects. The app stays set
+                    // even when this returns false.
+                    return GetVersion().CompareTo(response.Data.Version) < 0;
+                }
+            }
+            catch
+            {
+            }
+
+            return false;
+        }
+        private static string GetVersion()
+        {
+            Version version = typeof(AutoUpdateCheck).Assembly.GetName().Version;
+            return version.ToString();
+        }
+    }
+}
