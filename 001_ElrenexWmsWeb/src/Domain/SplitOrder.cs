@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
-using Elrenex.Wms.Web.Domain.Validate;
 
 namespace Elrenex.Wms.Web.Domain
 {

@@ -1,4 +1,3 @@
-using Elrenex.Wms.Web.Domain.Validate;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

@@ -1,6 +1,5 @@
 using Elrenex.Wms.Web.Reponse;
 using System.Web;
-using System.Web.Http;
 
 namespace Elrenex.Wms.Web.Reqeust
 {

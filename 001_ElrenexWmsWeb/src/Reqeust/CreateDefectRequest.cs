@@ -3,7 +3,6 @@ using Elrenex.Wms.Web.Reponse;
 using System;
 using System.Collections.Generic;
 using System.Web;
-using System.Web.Http;
 
 namespace Elrenex.Wms.Web.Reqeust
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Web;
-using System.Web.Http;
 using Elrenex.Wms.Web.Reponse;
 
 namespace Elrenex.Wms.Web.Reqeust

@@ -2,7 +2,7 @@ using System.Net.Http;
 
 namespace Elrenex.Wms.Web.Reqeust
 {
-    public class OutOrderCancelRequest : WebRequest<Elrenex.Wms.Web.Reponse.WebResponse>
+    public class OutOrderCancelRequest : WebRequest<Elrenex.Wms.Web.WebResponse>
     {
         public string Id { get; set; }
         /// <summary>

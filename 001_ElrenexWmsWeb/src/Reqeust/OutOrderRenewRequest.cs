@@ -5,7 +5,7 @@ namespace Elrenex.Wms.Web.Reqeust
     /// <summary>
     /// 更新订单状态为重新匹配
     /// </summary>
-    public class OutOrderRenewRequest : WebRequest<Elrenex.Wms.Web.Reponse.WebResponse>
+    public class OutOrderRenewRequest : WebRequest<Elrenex.Wms.Web.WebResponse>
     {
         public string Id { get; set; }
         /// <summary>

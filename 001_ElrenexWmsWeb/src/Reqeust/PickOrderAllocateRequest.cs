@@ -5,7 +5,7 @@ namespace Elrenex.Wms.Web.Reqeust
     /// <summary>
     /// Allocates several pick orders to one user in a single POST.
     /// </summary>
-    public class PickOrderAllocateRequest : WebRequest<Reponse.WebResponse>
+    public class PickOrderAllocateRequest : WebRequest<WebResponse>
     {
         public PickOrderAllocateRequest()
         {

@@ -6,7 +6,7 @@ namespace Elrenex.Wms.Web.Reqeust
     /// Creates a partial pick task for one pick order in a given container. Unlike the whole-task
     /// request, Id goes in the parameters and not in the path.
     /// </summary>
-    public class PickOrderCreatePartTaskRequest : WebRequest<Reponse.WebResponse>
+    public class PickOrderCreatePartTaskRequest : WebRequest<WebResponse>
     {
         public PickOrderCreatePartTaskRequest()
         {

@@ -2,7 +2,7 @@ using System.Net.Http;
 
 namespace Elrenex.Wms.Web.Reqeust
 {
-    public class PickOrderCreateWholeTaskRequest : WebRequest<Reponse.WebResponse>
+    public class PickOrderCreateWholeTaskRequest : WebRequest<WebResponse>
     {
         public PickOrderCreateWholeTaskRequest()
         {

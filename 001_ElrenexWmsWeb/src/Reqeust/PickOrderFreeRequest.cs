@@ -2,7 +2,7 @@ using System.Net.Http;
 
 namespace Elrenex.Wms.Web.Reqeust
 {
-    public class PickOrderFreeRequest : WebRequest<Reponse.WebResponse>
+    public class PickOrderFreeRequest : WebRequest<WebResponse>
     {
         public PickOrderFreeRequest()
         {

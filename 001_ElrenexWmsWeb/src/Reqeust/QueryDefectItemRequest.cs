@@ -2,7 +2,6 @@ using Elrenex.Wms.Web.Domain;
 using Elrenex.Wms.Web.Reponse;
 using System.Collections.Generic;
 using System.Web;
-using System.Web.Http;
 
 namespace Elrenex.Wms.Web.Reqeust
 {

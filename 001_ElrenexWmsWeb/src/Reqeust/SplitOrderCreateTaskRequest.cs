@@ -5,7 +5,7 @@ namespace Elrenex.Wms.Web.Reqeust
     /// <summary>
     /// 子单派发任务
     /// </summary>
-    public class SplitOrderCreateTaskRequest : WebRequest<Reponse.WebResponse>
+    public class SplitOrderCreateTaskRequest : WebRequest<WebResponse>
     {
         public SplitOrderCreateTaskRequest()
         {

@@ -2,7 +2,7 @@ using System.Net.Http;
 
 namespace Elrenex.Wms.Web.Reqeust
 {
-    public class StockRestoreCancelRequest : WebRequest<Elrenex.Wms.Web.Reponse.WebResponse>
+    public class StockRestoreCancelRequest : WebRequest<Elrenex.Wms.Web.WebResponse>
     {
         public string Id { get; set; }
 

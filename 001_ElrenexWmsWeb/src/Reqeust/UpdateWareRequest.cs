@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Elrenex.Wms.Web.Reponse;
 using System.Collections.Generic;
-using System.Web.Http;
 
 namespace Elrenex.Wms.Web.Reqeust
 {
