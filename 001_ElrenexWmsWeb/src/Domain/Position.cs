@@ -43,9 +43,9 @@ namespace Elrenex.Wms.Web.Domain
         /// </summary>
         public string ModifiedName { get; set; }
 
-            public NearExpiry Clone()
+            public Position Clone()
             {
-        return (NearExpiry)MemberwiseClone();
+        return (Position)MemberwiseClone();
             }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using Elrenex.Windows.Forms;
 using System.Windows.Forms;
 

@@ -623,7 +623,7 @@ namespace Elrenex.Wms.Client
         private void aceReceiptSearch_Click(object sender, EventArgs e)
         {
             IDocumentService documentManager = this.GetService<IDocumentService>();
-            documentManager.CreateDocument<ReceiptsViews>("收货记录");
+            documentManager.CreateDocument<ReceiptsView>("收货记录");
         }
 
         private void aceStoSplitSearch_Click(object sender, EventArgs e)
@@ -677,7 +677,7 @@ namespace Elrenex.Wms.Client
         private void accordionControlElement10_Click(object sender, EventArgs e)
         {
             IDocumentService documentManager = this.GetService<IDocumentService>();
-            documentManager.CreateDocument<ChecksViews>("验收记录");
+            documentManager.CreateDocument<ChecksView>("验收记录");
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System;
 using DevExpress.XtraGrid.Columns;
 using System.Text;
 using System.Windows.Forms;

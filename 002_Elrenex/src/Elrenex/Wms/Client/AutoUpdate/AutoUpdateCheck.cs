@@ -1,6 +1,7 @@
 using Elrenex.Api;
 using Elrenex.Api.Reponse;
 using Elrenex.Api.Reqeust;
+using Microsoft.Extensions.Configuration;
 using System;
 
 namespace Elrenex.Wms.Client.AutoUpdate
@@ -20,7 +21,7 @@ namespace Elrenex.Wms.Client.AutoUpdate
         {
             app = null;
 
-            IWebApiClient client = new DefaultWebApiClient(URL);
+            IWebApiClient client = new DefaultWebApiClient(GetUrl());
             CheckAppRequest request = new CheckAppRequest();
             request.Code = APP_CODE;
 
@@ -43,6 +44,15 @@ namespace Elrenex.Wms.Client.AutoUpdate
 
             return false;
         }
+        /// <summary>
+        /// The update server named by the "updateUrl" setting, or URL without it.
+        /// </summary>
+        private static string GetUrl()
+        {
+            var configuration = ServiceProviderExtension.GetService<IConfiguration>(Elrenex.Windows.Forms.Application.Current.ServiceProvider);
+            return configuration?["updateUrl"] ?? URL;
+        }
+
         private static string GetVersion()
         {
             Version version = typeof(AutoUpdateCheck).Assembly.GetName().Version;

@@ -44,7 +44,7 @@ namespace Elrenex.Wms.Client.Forms
         {
             var client = this.GetService<IWebClient>();
             var request = new EditPasswordRequest();
-            request.UserId = user.Id;
+            request.Id = user.Id;
             request.OldPassword = oldPassword;
             request.NewPassword = newPassword;
 
@@ -52,9 +52,8 @@ namespace Elrenex.Wms.Client.Forms
 
             if (response.IsSuccess())
             {
-                // After a successful change this shared client sends DefaultWebClient.Empty's
-                // token instead of the current one.
-                client.AccessToken = DefaultWebClient.Empty.AccessToken;
+                // After a successful change this shared client signs with the new password.
+                client.Password = newPassword;
                 alertControl.ShowSuccess(this, "提示", "修改成功：）");
 
                 // Closes only on success; on failure both entered passwords stay for another try.

@@ -138,7 +138,7 @@ namespace Elrenex.Wms.Client.Services
             else
             {
                 var control=Activator.CreateInstance<T>();
-                CreateDocument(title, control, image);
+                CreateDocument(title, control, image, isNew);
             }
 
 

@@ -31,10 +31,7 @@ namespace Elrenex.Wms.Client.Services
         public async void Design(string id)
         {
             // 初始化报表组件
-            Type type1 = Type.GetTypeFromCLSID(new Guid("F9364159-6AED-4F9C-8BAF-D7C7ED6160A8"));
-            // Activator.CreateInstance throws if this COM class is not registered on the machine.
-            // This runs before any request, so in that case nothing is fetched.
-            gregn6Lib.GridppReport report = (gregn6Lib.GridppReport)Activator.CreateInstance(type1);
+            gregn6Lib.GridppReport report = new gregn6Lib.GridppReport();
 
             GetPrintTemplateDataRequest request = new GetPrintTemplateDataRequest();
             request.Id = id;
@@ -79,8 +76,7 @@ namespace Elrenex.Wms.Client.Services
                 return;
             }
             // 初始化报表组件
-            Type type1 = Type.GetTypeFromCLSID(new Guid("F9364159-6AED-4F9C-8BAF-D7C7ED6160A8"));
-            gregn6Lib.GridppReport report = (gregn6Lib.GridppReport)Activator.CreateInstance(type1);
+            gregn6Lib.GridppReport report = new gregn6Lib.GridppReport();
 
             GetPrintTemplateDataByCodeRequest request = new GetPrintTemplateDataByCodeRequest();
             request.Code = code;
@@ -127,8 +123,7 @@ namespace Elrenex.Wms.Client.Services
                 return;
             }
             // 初始化报表组件
-            Type type1 = Type.GetTypeFromCLSID(new Guid("F9364159-6AED-4F9C-8BAF-D7C7ED6160A8"));
-            gregn6Lib.GridppReport report = (gregn6Lib.GridppReport)Activator.CreateInstance(type1);
+            gregn6Lib.GridppReport report = new gregn6Lib.GridppReport();
 
             GetPrintTemplateDataByCodeRequest request = new GetPrintTemplateDataByCodeRequest();
             request.Code = code;
@@ -182,8 +177,7 @@ namespace Elrenex.Wms.Client.Services
                 return await PrintDirectAsyncBySelect(code,printer, args, throwError);
             }
             // 初始化报表组件
-            Type type1 = Type.GetTypeFromCLSID(new Guid("F9364159-6AED-4F9C-8BAF-D7C7ED6160A8"));
-            gregn6Lib.GridppReport report = (gregn6Lib.GridppReport)Activator.CreateInstance(type1);
+            gregn6Lib.GridppReport report = new gregn6Lib.GridppReport();
 
             GetPrintTemplateDataByCodeRequest request = new GetPrintTemplateDataByCodeRequest();
             request.Code = code;
@@ -335,8 +329,7 @@ namespace Elrenex.Wms.Client.Services
             if (string.IsNullOrEmpty(printTempateId))
                 return;
             // 初始化报表组件
-            Type type1 = Type.GetTypeFromCLSID(new Guid("F9364159-6AED-4F9C-8BAF-D7C7ED6160A8"));
-            gregn6Lib.GridppReport report = (gregn6Lib.GridppReport)Activator.CreateInstance(type1);
+            gregn6Lib.GridppReport report = new gregn6Lib.GridppReport();
 
             GetPrintTemplateDataByTemplateIdRequest request = new GetPrintTemplateDataByTemplateIdRequest();
             request.TemplateId = printTempateId;
@@ -374,8 +367,7 @@ namespace Elrenex.Wms.Client.Services
             if (string.IsNullOrEmpty(printTempateId))
                 return;
             // 初始化报表组件
-            Type type1 = Type.GetTypeFromCLSID(new Guid("F9364159-6AED-4F9C-8BAF-D7C7ED6160A8"));
-            gregn6Lib.GridppReport report = (gregn6Lib.GridppReport)Activator.CreateInstance(type1);
+            gregn6Lib.GridppReport report = new gregn6Lib.GridppReport();
 
             GetPrintTemplateDataByTemplateIdRequest request = new GetPrintTemplateDataByTemplateIdRequest();
             request.TemplateId = printTempateId;
@@ -422,8 +414,7 @@ namespace Elrenex.Wms.Client.Services
             }
 
             // 初始化报表组件
-            Type type1 = Type.GetTypeFromCLSID(new Guid("F9364159-6AED-4F9C-8BAF-D7C7ED6160A8"));
-            gregn6Lib.GridppReport report = (gregn6Lib.GridppReport)Activator.CreateInstance(type1);
+            gregn6Lib.GridppReport report = new gregn6Lib.GridppReport();
 
             GetPrintTemplateDataByTemplateIdRequest request = new GetPrintTemplateDataByTemplateIdRequest();
             request.TemplateId = printTempateId;

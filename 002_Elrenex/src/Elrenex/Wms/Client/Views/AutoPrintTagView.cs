@@ -4,7 +4,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using Microsoft.Extensions.DependencyInjection;
 using Elrenex.Wms.Client.Common;
-using Elrenex.Wms.Client.Extensions;
 using Elrenex.Wms.Client.Services;
 using Elrenex.Wms.Web;
 using Elrenex.Wms.Web.Domain;

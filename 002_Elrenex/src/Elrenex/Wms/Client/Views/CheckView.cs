@@ -3,7 +3,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraSplashScreen;
 using Elrenex.Wms.Client.Controls;
-using Elrenex.Wms.Client.Extensions;
 using Elrenex.Wms.Client.Forms;
 using Elrenex.Wms.Client.Models;
 using Elrenex.Wms.Client.Services;

@@ -7,9 +7,7 @@ using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Elrenex.Extensions;
 using Elrenex.Windows.Forms;
-using Elrenex.Wms.Client.Extensions;
 using Elrenex.Wms.Client.Services;
 using Elrenex.Wms.Web;
 using Elrenex.Wms.Web.Domain;
@@ -265,8 +263,8 @@ namespace Elrenex.Wms.Client.Views
             };
             // Only Customer and Both types are requested, so records typed only as Supplier never
             // reach this list. The display-text mapping below still handles Supplier.
-            request.Types.Add(CustomerType.Customer);
-            request.Types.Add(CustomerType.Both);
+            request.Types.Add((int)CustomerType.Customer);
+            request.Types.Add((int)CustomerType.Both);
             // The await resumes on the UI thread through the Windows Forms synchronization
             // context. That is why the grid and navigation control can be set directly afterwards.
             var response = await client.ExecuteAsync(request);

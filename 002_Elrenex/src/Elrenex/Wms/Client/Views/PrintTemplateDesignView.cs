@@ -1691,5 +1691,6 @@ namespace Elrenex.Wms.Client.Views
         private System.Windows.Forms.ToolStripMenuItem toolStripPageViewMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolStripDisplayViewMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator15;
+        private Axgrdes6Lib.AxGRDesigner axGRDesigner;
     }
 }

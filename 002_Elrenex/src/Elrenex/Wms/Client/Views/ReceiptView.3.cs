@@ -23,7 +23,7 @@ namespace Elrenex.Wms.Client.Views
         private bool IsValidColumn4ExpireDate(ReceiptItem model, object value, out string errorText)
         {
             errorText = null;
-            var strValue = Convert.ToString(value);
+            var strValue = System.Convert.ToString(value);
             // An empty expiry date is accepted here; other checks decide whether one is required.
             if (string.IsNullOrEmpty(strValue))
             {

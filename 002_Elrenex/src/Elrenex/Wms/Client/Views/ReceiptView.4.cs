@@ -5,8 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
-using Elrenex.Winform.Forms;
-using AppService = Elrenex.Wms.Client.AppService;
 using DevExpress.XtraGrid.Views.Grid;
 using Elrenex.Wms.Web.Domain;
 using DevExpress.XtraGrid.Views.Base;
