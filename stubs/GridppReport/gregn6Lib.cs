@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
@@ -133,7 +134,7 @@ namespace gregn6Lib
         public void PrintPreviewEx(GRPrintGenerateStyle style, bool option1, bool option2)
         {
             using (var document = CreateDocument())
-            using (var dialog = new PrintPreviewDialog { Document = document })
+            using (var dialog = new PrintPreviewDialog { Document = document, Width = 800, Height = 600 })
             {
                 dialog.ShowDialog();
             }
@@ -165,6 +166,11 @@ namespace gregn6Lib
             var document = new PrintDocument { DocumentName = templateName };
             if (!string.IsNullOrEmpty(Printer.PrinterName))
             {
+                // Mono answers an unknown name with a NullReferenceException; say what is wrong instead.
+                if (!PrinterSettings.InstalledPrinters.Cast<string>().Contains(Printer.PrinterName))
+                {
+                    throw new ArgumentException("No printer named " + Printer.PrinterName);
+                }
                 document.PrinterSettings.PrinterName = Printer.PrinterName;
             }
             document.PrintPage += (sender, e) =>

@@ -296,9 +296,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class UnitsView : XtraUserControl
-    {
-    }
 
     public class WareClassesView : XtraUserControl
     {
