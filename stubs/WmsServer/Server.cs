@@ -41,6 +41,7 @@ namespace WmsServer
             seedFile = seedFile ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json");
             this.Store.Load(dataFile != null && File.Exists(dataFile) ? dataFile : seedFile);
             this.AddRoutes();
+            this.AddViewRoutes();
         }
 
         public string Url { get; }
