@@ -73,14 +73,9 @@ namespace Elrenex.Tests.Client
                 if (form.Modal && form.Visible && answered.Add(form))
                 {
                     Dialogs.Add(form.Text + ": " + MessageText(form));
-                    if (answers.Count > 0)
-                    {
-                        answers.Dequeue()(form);
-                    }
-                    else
-                    {
-                        form.DialogResult = DialogResult.Cancel;
-                    }
+                    var answer = answers.Count > 0 ? answers.Dequeue() : f => f.DialogResult = DialogResult.Cancel;
+                    // Run outside the tick, so that a dialog the answer opens is answered in turn.
+                    form.BeginInvoke(new Action(() => answer(form)));
                 }
             }
         }
