@@ -96,6 +96,27 @@ namespace Elrenex.Wms.Client.Views
         }
 
         /// <summary>
+        /// 主从页的另一个表格：只读，不分组
+        /// </summary>
+        protected static GridView CreateGrid(GridControlEx control)
+        {
+            var view = new GridView();
+            control.MainView = view;
+            control.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { view });
+            view.GridControl = control;
+            view.OptionsBehavior.Editable = false;
+            view.OptionsView.ShowGroupPanel = false;
+            return view;
+        }
+
+        protected static GridColumn AddColumn(GridView view, string caption, string fieldName, int width = 120)
+        {
+            var column = new GridColumn { Caption = caption, FieldName = fieldName, Width = width, Visible = true, VisibleIndex = view.Columns.Count };
+            view.Columns.Add(column);
+            return column;
+        }
+
+        /// <summary>
         /// 按权限启用添加、修改、删除按钮
         /// </summary>
         protected void Authorize(string add, string edit, string delete)

@@ -37,10 +37,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class CompanyView : XtraUserControl
-    {
-    }
-
     public class ContainersView : XtraUserControl
     {
     }
@@ -69,10 +65,6 @@ namespace Elrenex.Wms.Client.Views
     }
 
     public class DestructionsView : XtraUserControl
-    {
-    }
-
-    public class DictsView : XtraUserControl
     {
     }
 
@@ -136,10 +128,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class PickPoliciesView : XtraUserControl
-    {
-    }
-
     public class PickView : XtraUserControl
     {
     }
@@ -148,15 +136,7 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class PrintsView : XtraUserControl
-    {
-    }
-
     public class PurOrdersView : XtraUserControl
-    {
-    }
-
-    public class PutawayPoliciesView : XtraUserControl
     {
     }
 
@@ -172,15 +152,7 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class RolesView : XtraUserControl
-    {
-    }
-
     public class SalOrdersView : XtraUserControl
-    {
-    }
-
-    public class SequencesView : XtraUserControl
     {
     }
 
