@@ -26,9 +26,10 @@ namespace WmsServer
             Routes["policy/putaway/list"] = byText;
             Routes["policy/pick/list"] = byText;
 
-            // The rules of a sequence are the sequencerule records whose BillId is the sequence's Id.
+            // The rules of a sequence are the sequencerule records whose BillId (sent as "billid") is
+            // the sequence's Id.
             Routes["sequencerule/all"] = call => List(Store.Rows("sequencerule")
-                .Where(x => (string)x["BillId"] == call.Param("sequenceId"))
+                .Where(x => Resources.Text(x.GetValue("BillId", StringComparison.OrdinalIgnoreCase)) == call.Param("sequenceId"))
                 .OrderBy(x => (int?)x["Rowno"] ?? 0));
 
             // A copy is a new template of the same print under the given name, with a copy of the data.

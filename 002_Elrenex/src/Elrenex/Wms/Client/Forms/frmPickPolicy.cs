@@ -15,6 +15,14 @@ namespace Elrenex.Wms.Client.Forms
         public frmPickPolicy()
         {
             InitializeComponent();
+            // The spin edits give decimals; Mono's Binding does not convert them to the nullable
+            // fields by itself, so each binding parses its value to the field's type.
+            foreach (var edit in new[] { seOrderQty, seVarietyQty, seLocationQty, seChannelQty })
+            {
+                edit.DataBindings[0].Parse += (s, e) => e.Value = e.Value == null || e.Value is DBNull ? null : (object)Convert.ToInt32(e.Value);
+            }
+            seWareQty.DataBindings[0].Parse += (s, e) => e.Value = e.Value == null || e.Value is DBNull ? null : (object)Convert.ToDecimal(e.Value);
+            seWareQty.Properties.IsFloatValue = true;
         }
 
         public PickPolicy Policy { get; set; }
