@@ -25,10 +25,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class CheckPortsView : XtraUserControl
-    {
-    }
-
     public class CheckView2 : XtraUserControl
     {
     }
@@ -38,10 +34,6 @@ namespace Elrenex.Wms.Client.Views
     }
 
     public class CompanyView : XtraUserControl
-    {
-    }
-
-    public class ContainersView : XtraUserControl
     {
     }
 
@@ -76,10 +68,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class DosageformsView : XtraUserControl
-    {
-    }
-
     public class LocationsRecoverView : XtraUserControl
     {
     }
@@ -92,19 +80,7 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class MaintainsView : XtraUserControl
-    {
-    }
-
-    public class ManufacturersView : XtraUserControl
-    {
-    }
-
     public class NearExpiryStockBalanceView : XtraUserControl
-    {
-    }
-
-    public class NearExpirysView : XtraUserControl
     {
     }
 
@@ -256,10 +232,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class StoragesView : XtraUserControl
-    {
-    }
-
     public class SuppliersView : XtraUserControl
     {
     }
@@ -296,10 +268,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-
-    public class WareClassesView : XtraUserControl
-    {
-    }
 
     public class WareLocationsView : XtraUserControl
     {
