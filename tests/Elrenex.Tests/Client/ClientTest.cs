@@ -19,6 +19,11 @@ namespace Elrenex.Tests.Client
     /// A test of the client as the program joins it: WmsAppliction's own services against the server stand-in,
     /// logged in as the seed's administrator, with a Windows Forms synchronization context pumped by the test.
     /// </summary>
+    /// <remarks>
+    /// Mono's WindowsFormsSynchronizationContext posts to one control made on the first thread that used it, so
+    /// every client test runs in one collection, on that thread, whatever async tests run between them.
+    /// </remarks>
+    [Collection("Client")]
     public abstract class ClientTest : IClassFixture<ServerFixture>, IDisposable
     {
         private readonly SynchronizationContext previousContext = SynchronizationContext.Current;
