@@ -25,19 +25,11 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class CheckPortsView : XtraUserControl
-    {
-    }
-
     public class CheckView2 : XtraUserControl
     {
     }
 
     public class ChecksView : XtraUserControl
-    {
-    }
-
-    public class ContainersView : XtraUserControl
     {
     }
 
@@ -68,10 +60,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class DosageformsView : XtraUserControl
-    {
-    }
-
     public class LocationsRecoverView : XtraUserControl
     {
     }
@@ -84,19 +72,7 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class MaintainsView : XtraUserControl
-    {
-    }
-
-    public class ManufacturersView : XtraUserControl
-    {
-    }
-
     public class NearExpiryStockBalanceView : XtraUserControl
-    {
-    }
-
-    public class NearExpirysView : XtraUserControl
     {
     }
 
@@ -228,10 +204,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class StoragesView : XtraUserControl
-    {
-    }
-
     public class SuppliersView : XtraUserControl
     {
     }
@@ -265,11 +237,6 @@ namespace Elrenex.Wms.Client.Views
     }
 
     public class UdiCodesView : XtraUserControl
-    {
-    }
-
-
-    public class WareClassesView : XtraUserControl
     {
     }
 
