@@ -56,22 +56,6 @@ namespace Elrenex.Wms.Client.Views
         }
     }
 
-    public class DefectView : XtraUserControl
-    {
-    }
-
-    public class DefectsView : XtraUserControl
-    {
-    }
-
-    public class DestructionView : XtraUserControl
-    {
-    }
-
-    public class DestructionsView : XtraUserControl
-    {
-    }
-
     public class DictsView : XtraUserControl
     {
     }
@@ -237,22 +221,6 @@ namespace Elrenex.Wms.Client.Views
     }
 
     public class StockProfitsView : XtraUserControl
-    {
-    }
-
-    public class StockRestoreView : XtraUserControl
-    {
-    }
-
-    public class StockRestoresView : XtraUserControl
-    {
-    }
-
-    public class StockStopView : XtraUserControl
-    {
-    }
-
-    public class StockStopsView : XtraUserControl
     {
     }
 
