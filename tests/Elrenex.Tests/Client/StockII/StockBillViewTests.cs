@@ -10,10 +10,29 @@ using Xunit;
 namespace Elrenex.Tests.Client.StockII
 {
     /// <summary>
+    /// Closes the notices the views leave open, so that no window of this test outlives it.
+    /// </summary>
+    public abstract class StockIITest : ClientTest, System.IDisposable
+    {
+        protected StockIITest(ServerFixture server) : base(server)
+        {
+        }
+
+        void System.IDisposable.Dispose()
+        {
+            foreach (var alert in DevExpress.XtraBars.Alerter.AlertControl.OpenAlerts)
+            {
+                alert.Close();
+            }
+            Dispose();
+        }
+    }
+
+    /// <summary>
     /// The entry views of stop, restore, defect and destruction bills. Owner 801 holds 100 of W01 in the seed's
     /// warehouse 509, 20 of them occupied.
     /// </summary>
-    public class StockBillViewTests : ClientTest
+    public class StockBillViewTests : StockIITest
     {
         public StockBillViewTests(ServerFixture server) : base(server)
         {
@@ -71,7 +90,7 @@ namespace Elrenex.Tests.Client.StockII
             Pick(view);
             ((StockStopItem)Lines(view).GetRow(0)).Qty = 30;
             Save(view);
-            Pump(() => Server.Server.Store.Get("stop").Count == 1);
+            Pump(() => Server.Server.Store.Get("stopitem").Count == 1);
             var bill = Server.Server.Store.Get("stop")[0];
             Assert.Equal("华东医药", (string)bill["ClientName"]);
             Assert.Equal(30m, (decimal)bill["Qty"]);
@@ -90,7 +109,7 @@ namespace Elrenex.Tests.Client.StockII
             Pick(view);
             Assert.Equal(80m, ((DefectItem)Lines(view).GetRow(0)).Qty);
             Save(view);
-            Pump(() => Server.Server.Store.Get("defect").Count == 1);
+            Pump(() => Server.Server.Store.Get("defectitem").Count == 1);
             Assert.Equal("包装破损", (string)Server.Server.Store.Get("defect")[0]["Reason"]);
             Assert.Equal(80m, (decimal)Server.Server.Store.Get("defectitem").Single()["Qty"]);
         }
@@ -105,7 +124,7 @@ namespace Elrenex.Tests.Client.StockII
             warehouse.EditValue = "509";
             Pick(view);
             Save(view);
-            Pump(() => Server.Server.Store.Get("destruction").Count == 1);
+            Pump(() => Server.Server.Store.Get("destructionitem").Count == 1);
             var bill = Server.Server.Store.Get("destruction")[0];
             Assert.Equal("D001", (string)bill["Code"]);
             Assert.Equal("主仓库", (string)bill["WarehouseName"]);
@@ -126,7 +145,7 @@ namespace Elrenex.Tests.Client.StockII
             Assert.Equal(30m, item.StopQty);
             item.Qty = 10;
             Save(view);
-            Pump(() => Server.Server.Store.Get("restore").Count == 1);
+            Pump(() => Server.Server.Store.Get("restoreitem").Count == 1);
             Assert.Equal(10m, (decimal)Server.Server.Store.Get("restore")[0]["Qty"]);
             var line = Server.Server.Store.Get("restoreitem").Single();
             Assert.Equal("831", (string)line["SourceItemId"]);

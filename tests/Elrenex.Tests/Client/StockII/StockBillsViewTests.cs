@@ -12,7 +12,7 @@ namespace Elrenex.Tests.Client.StockII
     /// The record views of stop, restore, defect and destruction bills: the same jobs, each view with its own requests.
     /// Bills S001 (id 901, pending, one line) and S002 (902, audited) of the resource.
     /// </summary>
-    public abstract class StockBillsViewTests<TView> : ClientTest where TView : Control, new()
+    public abstract class StockBillsViewTests<TView> : StockIITest where TView : Control, new()
     {
         private readonly string resource;
 

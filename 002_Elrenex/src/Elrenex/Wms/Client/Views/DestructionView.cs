@@ -20,6 +20,7 @@ namespace Elrenex.Wms.Client.Views
             leWarehouse.Properties.DisplayMember = "Name";
             leWarehouse.Properties.ValueMember = "Id";
             leWarehouse.Properties.NullText = "请选择仓库";
+            leWarehouse.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo));
             AddField("仓库", leWarehouse);
             AddColumn("库存数量", "StockQty", 80);
             AddColumn("占用数量", "OccupyQty", 80);

@@ -52,6 +52,10 @@ namespace Elrenex.Wms.Client.Views
             leReason.Properties.ValueMember = "Value";
             leReason.Properties.NullText = "请选择原因";
             deBillDate.EditValue = DateTime.Today;
+            foreach (var edit in new PopupBaseEdit[] { deBillDate, leClient, leReason })
+            {
+                edit.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo));
+            }
             AddField("单据编号", teCode);
             AddField("单据日期", deBillDate);
             AddField("货主", leClient);

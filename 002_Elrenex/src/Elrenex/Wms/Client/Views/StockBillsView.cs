@@ -45,6 +45,10 @@ namespace Elrenex.Wms.Client.Views
             beFind.Properties.NullValuePrompt = "单据编号";
             cbState.Properties.Items.AddRange(StateTexts);
             cbState.SelectedIndex = 0;
+            foreach (var edit in new PopupBaseEdit[] { deStart, deEnd, cbState })
+            {
+                edit.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo));
+            }
             filters.Controls.AddRange(new Control[] { new LabelControl { Text = "日期", AutoSize = true, Margin = new Padding(4, 6, 2, 0) }, deStart, new LabelControl { Text = "至", AutoSize = true, Margin = new Padding(2, 6, 2, 0) }, deEnd, cbState, beFind });
 
             Init(gcBills, gvBills);
