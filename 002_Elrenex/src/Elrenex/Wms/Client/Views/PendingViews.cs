@@ -44,22 +44,6 @@ namespace Elrenex.Wms.Client.Views
         }
     }
 
-    public class DefectView : XtraUserControl
-    {
-    }
-
-    public class DefectsView : XtraUserControl
-    {
-    }
-
-    public class DestructionView : XtraUserControl
-    {
-    }
-
-    public class DestructionsView : XtraUserControl
-    {
-    }
-
     public class LocationsRecoverView : XtraUserControl
     {
     }
@@ -185,22 +169,6 @@ namespace Elrenex.Wms.Client.Views
     }
 
     public class StockProfitsView : XtraUserControl
-    {
-    }
-
-    public class StockRestoreView : XtraUserControl
-    {
-    }
-
-    public class StockRestoresView : XtraUserControl
-    {
-    }
-
-    public class StockStopView : XtraUserControl
-    {
-    }
-
-    public class StockStopsView : XtraUserControl
     {
     }
 
