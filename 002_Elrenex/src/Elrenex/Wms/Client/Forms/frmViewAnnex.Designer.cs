@@ -4,7 +4,7 @@ using DevExpress.XtraEditors;
 
 namespace Elrenex.Wms.Client.Forms
 {
-    partial class frmViewWareAnnex
+    partial class frmViewAnnex
     {
         /// <summary>
         ///  Required designer variable.
@@ -186,7 +186,7 @@ namespace Elrenex.Wms.Client.Forms
             alertControl.FormLocation = DevExpress.XtraBars.Alerter.AlertFormLocation.Bottom;
             alertControl.ShowPinButton = false;
             // 
-            // frmViewWareAnnex
+            // frmViewAnnex
             // 
             AutoScaleDimensions = new SizeF(7F, 14F);
             AutoScaleMode = AutoScaleMode.Font;
@@ -195,9 +195,8 @@ namespace Elrenex.Wms.Client.Forms
             Controls.Add(splitContainerControl1);
             Controls.Add(panelControl1);
             MinimizeBox = false;
-            Name = "frmViewWareAnnex";
+            Name = "frmViewAnnex";
             StartPosition = FormStartPosition.CenterParent;
-            Text = "商品附件";
             ((System.ComponentModel.ISupportInitialize)splitContainerControl1.Panel1).EndInit();
             splitContainerControl1.Panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)splitContainerControl1.Panel2).EndInit();
