@@ -72,10 +72,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class NearExpiryStockBalanceView : XtraUserControl
-    {
-    }
-
     public class OutCheckView : XtraUserControl
     {
     }
@@ -144,23 +140,11 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class StockBalanceDifferenceAnalysisView : XtraUserControl
-    {
-    }
-
-    public class StockBalanceView : XtraUserControl
-    {
-    }
-
     public class StockCheckView0 : XtraUserControl
     {
     }
 
     public class StockChecksView0 : XtraUserControl
-    {
-    }
-
-    public class StockDetailView : XtraUserControl
     {
     }
 
@@ -177,10 +161,6 @@ namespace Elrenex.Wms.Client.Views
     }
 
     public class StockMaintainView : XtraUserControl
-    {
-    }
-
-    public class StockOccupyView : XtraUserControl
     {
     }
 
@@ -208,14 +188,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class TrackCodeView : XtraUserControl
-    {
-    }
-
-    public class TrackCodesView : XtraUserControl
-    {
-    }
-
     public class TransferOrderView : XtraUserControl
     {
     }
@@ -232,14 +204,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class UdiCodeView : XtraUserControl
-    {
-    }
-
-    public class UdiCodesView : XtraUserControl
-    {
-    }
-
     public class WareLocationsView : XtraUserControl
     {
     }
@@ -253,10 +217,6 @@ namespace Elrenex.Wms.Client.Views
     }
 
     public class WaveOrdersView : XtraUserControl
-    {
-    }
-
-    public class WorkloadView : XtraUserControl
     {
     }
 }
