@@ -59,6 +59,7 @@ namespace Elrenex.Wms.Client.Views
         {
             var button = new SimpleButton { Text = text, Size = new Size(91, 26) };
             buttons.Controls.Add(button);
+            buttons.Width += button.Width + 6;
             button.Click += (s, e) => click();
             Load += (s, e) => button.Enabled = WmsAppliction.Current.HasAuthority(authority);
             return button;

@@ -40,6 +40,7 @@ namespace Elrenex.Wms.Client.Views
             btnView.Visible = false;
             btnDelete.Visible = false;
             buttons.Width = 320;
+            buttons.WrapContents = false;
             buttons.Controls.Add(btnExport);
             buttons.Controls.SetChildIndex(btnExport, 0);
             panelTop.Controls.Add(filters);
