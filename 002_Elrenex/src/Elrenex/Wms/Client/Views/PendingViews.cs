@@ -56,10 +56,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class NearExpiryStockBalanceView : XtraUserControl
-    {
-    }
-
     public class OutCheckView : XtraUserControl
     {
     }
@@ -128,23 +124,11 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class StockBalanceDifferenceAnalysisView : XtraUserControl
-    {
-    }
-
-    public class StockBalanceView : XtraUserControl
-    {
-    }
-
     public class StockCheckView0 : XtraUserControl
     {
     }
 
     public class StockChecksView0 : XtraUserControl
-    {
-    }
-
-    public class StockDetailView : XtraUserControl
     {
     }
 
@@ -164,23 +148,11 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class StockOccupyView : XtraUserControl
-    {
-    }
-
     public class StockProfitsView : XtraUserControl
     {
     }
 
     public class SuppliersView : XtraUserControl
-    {
-    }
-
-    public class TrackCodeView : XtraUserControl
-    {
-    }
-
-    public class TrackCodesView : XtraUserControl
     {
     }
 
@@ -200,14 +172,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class UdiCodeView : XtraUserControl
-    {
-    }
-
-    public class UdiCodesView : XtraUserControl
-    {
-    }
-
     public class WareLocationsView : XtraUserControl
     {
     }
@@ -221,10 +185,6 @@ namespace Elrenex.Wms.Client.Views
     }
 
     public class WaveOrdersView : XtraUserControl
-    {
-    }
-
-    public class WorkloadView : XtraUserControl
     {
     }
 }
