@@ -68,10 +68,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class MaintainPlansView : XtraUserControl
-    {
-    }
-
     public class NearExpiryStockBalanceView : XtraUserControl
     {
     }
@@ -152,14 +148,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class StockCheckView0 : XtraUserControl
-    {
-    }
-
-    public class StockChecksView0 : XtraUserControl
-    {
-    }
-
     public class StockDetailView : XtraUserControl
     {
     }
@@ -172,19 +160,7 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class StockLosssView : XtraUserControl
-    {
-    }
-
-    public class StockMaintainView : XtraUserControl
-    {
-    }
-
     public class StockOccupyView : XtraUserControl
-    {
-    }
-
-    public class StockProfitsView : XtraUserControl
     {
     }
 
