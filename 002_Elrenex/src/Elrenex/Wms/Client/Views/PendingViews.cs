@@ -52,10 +52,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class MaintainPlansView : XtraUserControl
-    {
-    }
-
     public class OutCheckView : XtraUserControl
     {
     }
@@ -124,31 +120,11 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class StockCheckView0 : XtraUserControl
-    {
-    }
-
-    public class StockChecksView0 : XtraUserControl
-    {
-    }
-
     public class StockEntryView : XtraUserControl
     {
     }
 
     public class StockEntrysView : XtraUserControl
-    {
-    }
-
-    public class StockLosssView : XtraUserControl
-    {
-    }
-
-    public class StockMaintainView : XtraUserControl
-    {
-    }
-
-    public class StockProfitsView : XtraUserControl
     {
     }
 
