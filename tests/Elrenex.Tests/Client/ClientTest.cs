@@ -35,6 +35,11 @@ namespace Elrenex.Tests.Client
         protected ClientTest(ServerFixture server)
         {
             Server = server;
+            // Mono's WindowsFormsSynchronizationContext posts through one static control, made on the first thread
+            // that used it; xunit may run a later test class on another thread, so it posts through a control of this one.
+            var invokeControl = new Control();
+            invokeControl.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, invokeControl);
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             App = new WmsAppliction();
             App.ConfigureServices(new ConfigurationBuilder().AddInMemoryCollection(new Dictionary<string, string>

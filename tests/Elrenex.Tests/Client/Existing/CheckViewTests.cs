@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Elrenex.Wms.Client.Views;
+using Elrenex.Wms.Web.Domain;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Elrenex.Tests.Client.Existing
+{
+    public class CheckViewTests : ClientTest
+    {
+        public CheckViewTests(ServerFixture server) : base(server)
+        {
+        }
+
+        [Fact]
+        public void CheckReceiptLinesThenSave()
+        {
+            var receipt = Server.Server.Store.Add("receipt", JObject.FromObject(new { Code = "SH-C01", BillType = 0, State = 0 }));
+            var line = Server.Server.Store.Add("receiptitem", JObject.FromObject(new
+            {
+                BillId = (string)receipt["Id"], WareId = "W1", WareCode = "W1", WareName = "阿莫西林胶囊", BatchNo = "B1",
+                ProduceDate = "2025-01-01", ExpireDate = "2030-01-01", Qty = 20, PackageQty = 10, PCS = 2, LCL = 0,
+            }));
+            var view = Show(new CheckView());
+
+            Answer(form =>
+            {
+                Pump(() => Get<GridView>(form, "gvItems").RowCount == 1);
+                Click(Get<SimpleButton>(form, "btnOK"));
+            });
+            Click(Get<SimpleButton>(view, "btrRef"));
+            var items = Get<BindingSource>(view, "bsItems");
+            Pump(() => items.DataSource is IList<CheckItem> list && list.Count == 1);
+            Assert.Equal(20m, ((IList<CheckItem>)items.DataSource)[0].CheckQty);
+
+            Click(Get<SimpleButton>(view, "btnDefault"));
+            Click(Get<SimpleButton>(view, "btnSaveAndNew"));
+            Pump(() => ((IList<CheckItem>)items.DataSource).Count == 0);
+            var check = Server.Server.Store.Get("check").Single(c => (string)c["SourceId"] == (string)receipt["Id"]);
+            var saved = Server.Server.Store.Get("checkitem").Single(x => (string)x["BillId"] == (string)check["Id"]);
+            Assert.Equal((string)line["Id"], (string)saved["SourceItemId"]);
+            Assert.Equal(20m, (decimal)saved["Qty"]);
+            Assert.Equal("合格", (string)saved["Appearance"]);
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Elrenex.Wms.Client.Views;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Elrenex.Tests.Client.Existing
+{
+    public class OutCheckViewAlihealthTests : ClientTest
+    {
+        public OutCheckViewAlihealthTests(ServerFixture server) : base(server)
+        {
+        }
+
+        [Fact]
+        public void ScanPickedOrderThenConfirm()
+        {
+            var order = Server.Server.Store.Add("outorder", JObject.FromObject(new { Code = "XS-001", State = 3 }));
+            var line = Server.Server.Store.Add("pickitem", JObject.FromObject(new
+            {
+                SourceId = (string)order["Id"], WareId = "W1", WareName = "复方甘草片", ApprovalNumber = "国药准字H2",
+                BatchNo = "B3", ProduceDate = "2025-03-01", ExpireDate = "2028-02-29", Qty = 10, PickQty = 10, CheckQty = 0, PackageQty = 10, SealType = 0,
+            }));
+            Server.Server.Store.Add("alihealthcode", JObject.FromObject(new
+            {
+                Code = "82000000000000000002", ApprovalLicenceNo = "国药准字H2", PackageQty = 10, BatchNo = "B3",
+                ProduceDate = "2025-03-01", ExpireDate = "2028-02-29",
+            }));
+            var view = Show(new OutCheckViewAlihealth());
+
+            var code = Get<GridLookUpEdit>(view, "gueCode");
+            code.Text = "XS-001";
+            Call(code, "OnEditorKeyDown", new KeyEventArgs(Keys.Enter));
+            var grid = Get<GridView>(view, "gvItems");
+            Pump(() => grid.RowCount == 1);
+
+            Answer(DialogResult.OK);
+            Get<TextEdit>(view, "txtScanCode").Text = "82000000000000000002";
+            Pump(() => grid.RowCount == 0);
+            Assert.Contains("明细已全部复核，确认复核吗？", Dialogs.Last());
+            var saved = Server.Server.Store.Get("outcheckitem").Single(x => (string)x["SourceItemId"] == (string)line["Id"]);
+            Assert.Equal(10m, (decimal)saved["Qty"]);
+            Assert.Equal(1, (int)saved["Quality"]);
+            Assert.Equal("82000000000000000002", (string)saved["Codes"][0]["Code"]);
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Elrenex.Wms.Client.Views;
+using Elrenex.Wms.Web.Domain;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Elrenex.Tests.Client.Existing
+{
+    public class ReceiptViewTests : ClientTest
+    {
+        public ReceiptViewTests(ServerFixture server) : base(server)
+        {
+        }
+
+        [Fact]
+        public void ReceiveAgainstInboundOrderThenSave()
+        {
+            var owner = Server.Server.Store.Add("owner", JObject.FromObject(new { Code = "HZ01", Name = "本公司" }));
+            var order = Server.Server.Store.Add("inorder", JObject.FromObject(new { Code = "RK-001", SourceCode = "CG-001", OwnerId = (string)owner["Id"], BillType = 0, State = 3 }));
+            var line = Server.Server.Store.Add("inorderitem", JObject.FromObject(new
+            {
+                BillId = (string)order["Id"], WareId = "W1", WareName = "头孢克肟片", WarehouseId = "509",
+                BatchNo = "B1", ProduceDate = "2025-01-01", ExpireDate = "2029-12-31", Qty = 25, PackageQty = 10,
+            }));
+            var view = Show(new ReceiptView());
+
+            Answer(form =>
+            {
+                Pump(() => Get<GridView>(form, "gvItems").RowCount == 1);
+                Click(Get<SimpleButton>(form, "btnOK"));
+            });
+            Click(Get<SimpleButton>(view, "btnOrder"));
+            var items = Get<BindingSource>(view, "bsItems");
+            Pump(() => items.DataSource is IList<ReceiptItem> list && list.Count == 1);
+            var item = ((IList<ReceiptItem>)items.DataSource)[0];
+            Assert.Equal(new[] { 25m, 2m, 5m }, new[] { item.Qty, item.PCS, item.LCL });
+
+            Click(Get<SimpleButton>(view, "btnSaveAndNew"));
+            Pump(() => ((IList<ReceiptItem>)items.DataSource).Count == 0);
+            var receipt = Server.Server.Store.Get("receipt").Single(r => (string)r["SourceId"] == (string)order["Id"]);
+            Assert.Equal((string)owner["Id"], (string)receipt["OwnerId"]);
+            Assert.Equal("CG-001", (string)receipt["SourceCode"]);
+            var saved = Server.Server.Store.Get("receiptitem").Single(x => (string)x["BillId"] == (string)receipt["Id"]);
+            Assert.Equal((string)line["Id"], (string)saved["SourceItemId"]);
+            Assert.Equal(25m, (decimal)saved["Qty"]);
+        }
+    }
+}

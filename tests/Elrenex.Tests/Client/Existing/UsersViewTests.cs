@@ -1,0 +1,86 @@
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Elrenex.Wms.Client.Views;
+using Elrenex.Wms.Web.Domain;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Elrenex.Tests.Client.Existing
+{
+    public class UsersViewTests : ClientTest
+    {
+        public UsersViewTests(ServerFixture server) : base(server)
+        {
+        }
+
+        private UsersView ShowWithUser(string username, string name)
+        {
+            Server.Server.Store.Add("user", JObject.FromObject(new { Code = username, Name = name, Username = username, Password = "x" }));
+            var view = Show(new UsersView());
+            Get<SearchControl>(view, "beFind").Text = username;
+            Click(Get<SimpleButton>(view, "btnRefresh"));
+            var grid = Get<GridView>(view, "gvItems");
+            Pump(() => grid.RowCount == 1 && ((User)grid.GetRow(0)).Username == username);
+            return view;
+        }
+
+        [Fact]
+        public void SearchFindsUserByKeyword()
+        {
+            var view = ShowWithUser("zhangsan", "张三");
+            Assert.Equal("张三", ((User)Get<GridView>(view, "gvItems").GetRow(0)).Name);
+        }
+
+        [Fact]
+        public void AddThroughEditorWithRole()
+        {
+            var view = Show(new UsersView());
+            Answer(form =>
+            {
+                var roles = Get<CheckedListBox>(form, "clbRoles");
+                Pump(() => roles.Items.Count > 0);
+                roles.SetItemChecked(0, true);
+                Get<TextEdit>(form, "txtName").Text = "李四";
+                Get<TextEdit>(form, "txtUsername").Text = "lisi";
+                Get<TextEdit>(form, "txtCode").Text = "U02";
+                Click(Get<SimpleButton>(form, "btnSave"));
+            });
+            Click(Get<SimpleButton>(view, "btnAdd"));
+            Pump(() => Server.Server.Store.Get("user").Any(u => (string)u["Username"] == "lisi"));
+            var user = Server.Server.Store.Get("user").Single(u => (string)u["Username"] == "lisi");
+            Assert.Equal("李四", (string)user["Name"]);
+            Assert.Equal(new[] { "354" }, user["Roles"].ToObject<string[]>());
+            var grid = Get<GridView>(view, "gvItems");
+            Pump(() => Enumerable.Range(0, grid.RowCount).Any(i => ((User)grid.GetRow(i)).Username == "lisi"));
+        }
+
+        [Fact]
+        public void EditThroughEditor()
+        {
+            var view = ShowWithUser("wangwu", "王五");
+            Answer(form =>
+            {
+                Pump(() => Get<SimpleButton>(form, "btnSave").Enabled);
+                Get<TextEdit>(form, "txtName").Text = "王五一";
+                Click(Get<SimpleButton>(form, "btnSave"));
+            });
+            Click(Get<SimpleButton>(view, "btnView"));
+            var grid = Get<GridView>(view, "gvItems");
+            Pump(() => ((User)grid.GetRow(0)).Name == "王五一");
+            Assert.Equal("王五一", (string)Server.Server.Store.Get("user").Single(u => (string)u["Username"] == "wangwu")["Name"]);
+        }
+
+        [Fact]
+        public void ResetPasswordOfFocusedUser()
+        {
+            var view = ShowWithUser("zhaoliu", "赵六");
+            Answer(DialogResult.OK);
+            Click(Get<SimpleButton>(view, "btnPasswordReset"));
+            var user = Server.Server.Store.Get("user").Single(u => (string)u["Username"] == "zhaoliu");
+            Pump(() => (string)user["Password"] == "e10adc3949ba59abbe56e057f20f883e");
+            Assert.Contains("您确认要重置用户【赵六】密码吗？", Dialogs.Last());
+        }
+    }
+}
