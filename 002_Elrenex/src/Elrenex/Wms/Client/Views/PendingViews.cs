@@ -10,21 +10,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class BatchAdjustView : XtraUserControl
-    {
-        public BatchAdjustView()
-        {
-        }
-
-        public BatchAdjustView(BatchAdjust batchAdjust)
-        {
-        }
-    }
-
-    public class BatchsView : XtraUserControl
-    {
-    }
-
     public class CheckPortsView : XtraUserControl
     {
     }
@@ -188,14 +173,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class SplitOrderView : XtraUserControl
-    {
-    }
-
-    public class SplitOrdersView : XtraUserControl
-    {
-    }
-
     public class StockBalanceDifferenceAnalysisView : XtraUserControl
     {
     }
@@ -213,14 +190,6 @@ namespace Elrenex.Wms.Client.Views
     }
 
     public class StockDetailView : XtraUserControl
-    {
-    }
-
-    public class StockEntryView : XtraUserControl
-    {
-    }
-
-    public class StockEntrysView : XtraUserControl
     {
     }
 
@@ -272,14 +241,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class TransferOrderView : XtraUserControl
-    {
-    }
-
-    public class TransferOrdersView : XtraUserControl
-    {
-    }
-
     public class TransportView : XtraUserControl
     {
     }
@@ -295,7 +256,6 @@ namespace Elrenex.Wms.Client.Views
     public class UdiCodesView : XtraUserControl
     {
     }
-
 
     public class WareClassesView : XtraUserControl
     {
