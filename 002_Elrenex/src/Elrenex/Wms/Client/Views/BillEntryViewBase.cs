@@ -79,8 +79,8 @@ namespace Elrenex.Wms.Client.Views
                 }
             };
             btnQuery.Click += (s, e) => QuerySource();
-            btnAddItems.Click += (s, e) => AddItems();
-            gvSource.DoubleClick += (s, e) => AddItems();
+            btnAddItems.Click += (s, e) => AddItems(gvSource.GetSelectedRows().Select(x => gvSource.GetRow(x)).OfType<TSource>().ToList());
+            gvSource.DoubleClick += (s, e) => AddItems(new[] { gvSource.GetFocusedRow() }.OfType<TSource>().ToList());
             btnDeleteItem.Click += (s, e) => DeleteItem();
             btnSave.Click += async (s, e) => await SaveAsync();
         }
@@ -185,13 +185,8 @@ namespace Elrenex.Wms.Client.Views
             }
         }
 
-        private void AddItems()
+        private void AddItems(IList<TSource> rows)
         {
-            var rows = gvSource.GetSelectedRows().Select(x => gvSource.GetRow(x)).OfType<TSource>().ToList();
-            if (rows.Count == 0 && gvSource.GetFocusedRow() is TSource focused)
-            {
-                rows.Add(focused);
-            }
             if (rows.Count == 0)
             {
                 alertControl.ShowError(ParentForm, "提示", "请选择要添加的记录！");
