@@ -27,6 +27,15 @@ namespace WmsServer
                 return Ok();
             };
 
+            // Batches have no Code or Name: the keyword looks in the batch number and the ware's code and name.
+            Routes["batch/list"] = call =>
+            {
+                var keyword = call.Param("keyword");
+                call.Query.Remove("keyword");
+                var rows = Store.Rows("batch").Where(x => keyword == null || new[] { "BatchNo", "WareCode", "WareName" }.Any(f => Resources.Text(x[f]).IndexOf(keyword, StringComparison.OrdinalIgnoreCase) >= 0));
+                return Paged(Filter(rows, call), call);
+            };
+
             // Batch reports: the generic upload stores each file (Data as Base64); each stored
             // report gets the address it is downloaded from, batchreport/file?id=, which sends the
             // bytes back. The download is a plain unsigned GET, as the client's AnnexFile makes it.

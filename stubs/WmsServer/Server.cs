@@ -302,7 +302,10 @@ namespace WmsServer
             {
                 if (piece.StartsWith(name + "=", StringComparison.OrdinalIgnoreCase))
                 {
-                    return Encoding.UTF8.GetString(Encoding.GetEncoding(28591).GetBytes(piece.Substring(name.Length + 1).Trim('"')));
+                    var value = Encoding.UTF8.GetString(Encoding.GetEncoding(28591).GetBytes(piece.Substring(name.Length + 1).Trim('"')));
+                    // .NET's HttpClient sends a non-ASCII file name as one RFC 2047 word, =?utf-8?B?...?=.
+                    var word = System.Text.RegularExpressions.Regex.Match(value, @"^=\?([^?]+)\?B\?([^?]*)\?=$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                    return word.Success ? Encoding.GetEncoding(word.Groups[1].Value).GetString(Convert.FromBase64String(word.Groups[2].Value)) : value;
                 }
             }
             return null;
