@@ -30,6 +30,16 @@ namespace Elrenex.Tests.Client
         protected ClientTest(ServerFixture server)
         {
             Server = server;
+            // Mono's WindowsFormsSynchronizationContext posts through one control, made on the first
+            // thread that used it; after an async test xunit runs the next ones on another thread,
+            // whose Pump would never see those posts. The control is made again on this thread.
+            var invokeControl = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
+            if (invokeControl != null)
+            {
+                var control = new Control();
+                control.CreateControl();
+                invokeControl.SetValue(null, control);
+            }
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             App = new WmsAppliction();
             App.ConfigureServices(new ConfigurationBuilder().AddInMemoryCollection(new Dictionary<string, string>
