@@ -10,21 +10,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class BatchAdjustView : XtraUserControl
-    {
-        public BatchAdjustView()
-        {
-        }
-
-        public BatchAdjustView(BatchAdjust batchAdjust)
-        {
-        }
-    }
-
-    public class BatchsView : XtraUserControl
-    {
-    }
-
     public class CheckView2 : XtraUserControl
     {
     }
@@ -112,31 +97,7 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class SplitOrderView : XtraUserControl
-    {
-    }
-
-    public class SplitOrdersView : XtraUserControl
-    {
-    }
-
-    public class StockEntryView : XtraUserControl
-    {
-    }
-
-    public class StockEntrysView : XtraUserControl
-    {
-    }
-
     public class SuppliersView : XtraUserControl
-    {
-    }
-
-    public class TransferOrderView : XtraUserControl
-    {
-    }
-
-    public class TransferOrdersView : XtraUserControl
     {
     }
 
