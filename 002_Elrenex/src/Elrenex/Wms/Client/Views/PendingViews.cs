@@ -6,10 +6,6 @@ namespace Elrenex.Wms.Client.Views
     // Placeholders for the views that MainForm or another view opens and that no file holds yet.
     // Each is an empty page until its own work writes it; the README lists those that remain.
 
-    public class AreasView : XtraUserControl
-    {
-    }
-
     public class BatchAdjustView : XtraUserControl
     {
         public BatchAdjustView()
@@ -45,17 +41,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class CustomerView : XtraUserControl
-    {
-        public CustomerView()
-        {
-        }
-
-        public CustomerView(Customer customer)
-        {
-        }
-    }
-
     public class DefectView : XtraUserControl
     {
     }
@@ -77,14 +62,6 @@ namespace Elrenex.Wms.Client.Views
     }
 
     public class DosageformsView : XtraUserControl
-    {
-    }
-
-    public class LocationsRecoverView : XtraUserControl
-    {
-    }
-
-    public class LocationsView : XtraUserControl
     {
     }
 
@@ -125,10 +102,6 @@ namespace Elrenex.Wms.Client.Views
     }
 
     public class OutSchedulingView : XtraUserControl
-    {
-    }
-
-    public class OwnersView : XtraUserControl
     {
     }
 
@@ -181,10 +154,6 @@ namespace Elrenex.Wms.Client.Views
     }
 
     public class SequencesView : XtraUserControl
-    {
-    }
-
-    public class ShippersView : XtraUserControl
     {
     }
 
@@ -260,10 +229,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class SuppliersView : XtraUserControl
-    {
-    }
-
     public class TrackCodeView : XtraUserControl
     {
     }
@@ -298,18 +263,6 @@ namespace Elrenex.Wms.Client.Views
 
 
     public class WareClassesView : XtraUserControl
-    {
-    }
-
-    public class WareLocationsView : XtraUserControl
-    {
-    }
-
-    public class WarehousesView : XtraUserControl
-    {
-    }
-
-    public class WaresView : XtraUserControl
     {
     }
 
