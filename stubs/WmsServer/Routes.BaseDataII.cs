@@ -18,6 +18,15 @@ namespace WmsServer
             Routes["location/batchdelete"] = call => MarkDeleted(call, true);
             Routes["location/restore"] = call => MarkDeleted(call, false);
 
+            // Ware locations: the keyword looks in the ware's and the location's code and name.
+            Routes["warelocation/list"] = call =>
+            {
+                var keyword = call.Param("keyword");
+                call.Query.Remove("keyword");
+                var fields = new[] { "WareCode", "WareName", "LocationCode", "LocationName" };
+                return Paged(Filter(Store.Rows("warelocation"), call).Where(x => keyword == null || fields.Any(f => Resources.Text(x[f]).IndexOf(keyword, StringComparison.OrdinalIgnoreCase) >= 0)), call);
+            };
+
             // Batch creation: every location of the list is created as /location/create would.
             Routes["location/batchcreate"] = call =>
             {

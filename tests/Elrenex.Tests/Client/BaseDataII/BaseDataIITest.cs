@@ -64,7 +64,22 @@ namespace Elrenex.Tests.Client.BaseDataII
                 }
             }
             Click(Find<SimpleButton>(form, button));
-            after?.Invoke();
+            if (after != null)
+            {
+                after();
+                return;
+            }
+            // An editor that does not close on its own (a failed save) is closed later, so that the test fails instead of hanging.
+            var timer = new Timer { Interval = 10000 };
+            timer.Tick += (s, e) =>
+            {
+                timer.Dispose();
+                if (form.Visible)
+                {
+                    form.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
         }
 
         protected GridView Grid(Control view, int rows)

@@ -83,7 +83,16 @@ namespace Elrenex.Wms.Client.Forms
 
         protected SpinEdit AddSpin(string caption, string field, bool required = false)
         {
-            return Place(caption, field, new SpinEdit { Name = "spn" + field }, required);
+            var edit = Place(caption, field, new SpinEdit { Name = "spn" + field }, required);
+            // 数值写回 int?、decimal? 等字段时按字段的类型转换
+            edit.DataBindings[0].Parse += (s, e) =>
+            {
+                if (e.Value != null && !(e.Value is DBNull))
+                {
+                    e.Value = Convert.ChangeType(e.Value, Nullable.GetUnderlyingType(e.DesiredType) ?? e.DesiredType);
+                }
+            };
+            return edit;
         }
 
         protected CheckEdit AddCheck(string caption, string field)
