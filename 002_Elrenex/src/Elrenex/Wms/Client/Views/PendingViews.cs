@@ -6,34 +6,11 @@ namespace Elrenex.Wms.Client.Views
     // Placeholders for the views that MainForm or another view opens and that no file holds yet.
     // Each is an empty page until its own work writes it; the README lists those that remain.
 
-    public class AreasView : XtraUserControl
-    {
-    }
-
     public class CheckView2 : XtraUserControl
     {
     }
 
     public class ChecksView : XtraUserControl
-    {
-    }
-
-    public class CustomerView : XtraUserControl
-    {
-        public CustomerView()
-        {
-        }
-
-        public CustomerView(Customer customer)
-        {
-        }
-    }
-
-    public class LocationsRecoverView : XtraUserControl
-    {
-    }
-
-    public class LocationsView : XtraUserControl
     {
     }
 
@@ -54,10 +31,6 @@ namespace Elrenex.Wms.Client.Views
     }
 
     public class OutSchedulingView : XtraUserControl
-    {
-    }
-
-    public class OwnersView : XtraUserControl
     {
     }
 
@@ -93,31 +66,11 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class ShippersView : XtraUserControl
-    {
-    }
-
-    public class SuppliersView : XtraUserControl
-    {
-    }
-
     public class TransportView : XtraUserControl
     {
     }
 
     public class TransportsView : XtraUserControl
-    {
-    }
-
-    public class WareLocationsView : XtraUserControl
-    {
-    }
-
-    public class WarehousesView : XtraUserControl
-    {
-    }
-
-    public class WaresView : XtraUserControl
     {
     }
 
