@@ -108,43 +108,11 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class OutCheckView : XtraUserControl
-    {
-    }
-
-    public class OutCheckView0 : XtraUserControl
-    {
-    }
-
-    public class OutCheckView1 : XtraUserControl
-    {
-    }
-
-    public class OutChecksViews : XtraUserControl
-    {
-    }
-
-    public class OutSchedulingView : XtraUserControl
-    {
-    }
-
     public class OwnersView : XtraUserControl
     {
     }
 
-    public class PickAnalysisView : XtraUserControl
-    {
-    }
-
     public class PickPoliciesView : XtraUserControl
-    {
-    }
-
-    public class PickView : XtraUserControl
-    {
-    }
-
-    public class PicksViews : XtraUserControl
     {
     }
 
@@ -280,14 +248,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class TransportView : XtraUserControl
-    {
-    }
-
-    public class TransportsView : XtraUserControl
-    {
-    }
-
     public class UdiCodeView : XtraUserControl
     {
     }
@@ -310,10 +270,6 @@ namespace Elrenex.Wms.Client.Views
     }
 
     public class WaresView : XtraUserControl
-    {
-    }
-
-    public class WaveOrdersView : XtraUserControl
     {
     }
 
