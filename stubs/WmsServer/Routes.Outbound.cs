@@ -174,7 +174,10 @@ namespace WmsServer
                     var row = (JObject)line.DeepClone();
                     foreach (var field in new[] { "Code", "BillDate", "BillType", "SourceCode", "OwnerId", "OwnerName", "CustomerId", "CustomerName", "WaveId", "WaveCode" })
                     {
-                        row[field] = order[field]?.DeepClone();
+                        if (order[field] != null)
+                        {
+                            row[field] = order[field].DeepClone();
+                        }
                     }
                     return row;
                 })).ToList();
@@ -252,6 +255,14 @@ namespace WmsServer
                 check["State"] = 9;
                 Stamp(check, call, "Modified");
                 return Ok();
+            };
+
+            // Print tags keep the pick or out order they were made for as BillId.
+            Routes["printtag/create"] = call =>
+            {
+                var fields = (JObject)call.Body.DeepClone();
+                fields["BillId"] = call.Param("id");
+                return Ok(Out(Create("printtag", call, fields)));
             };
 
             // Transport bills carry out-check lines; creating one marks them sent, cancelling frees them.
@@ -351,7 +362,7 @@ namespace WmsServer
                         ["BillDate"] = DateTime.Today.ToString("yyyy-MM-dd"),
                         ["SourceId"] = order["Id"],
                         ["SourceCode"] = order["Code"],
-                        ["BillType"] = order["BillType"],
+                        ["BillType"] = (int?)order["BillType"] ?? 0,
                         ["CustomerId"] = order["CustomerId"],
                         ["CustomerName"] = order["CustomerName"],
                         ["Qty"] = group.Sum(x => (decimal)x["Qty"]),
