@@ -14,38 +14,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class OutCheckView : XtraUserControl
-    {
-    }
-
-    public class OutCheckView0 : XtraUserControl
-    {
-    }
-
-    public class OutCheckView1 : XtraUserControl
-    {
-    }
-
-    public class OutChecksViews : XtraUserControl
-    {
-    }
-
-    public class OutSchedulingView : XtraUserControl
-    {
-    }
-
-    public class PickAnalysisView : XtraUserControl
-    {
-    }
-
-    public class PickView : XtraUserControl
-    {
-    }
-
-    public class PicksViews : XtraUserControl
-    {
-    }
-
     public class PurOrdersView : XtraUserControl
     {
     }
@@ -63,18 +31,6 @@ namespace Elrenex.Wms.Client.Views
     }
 
     public class SalOrdersView : XtraUserControl
-    {
-    }
-
-    public class TransportView : XtraUserControl
-    {
-    }
-
-    public class TransportsView : XtraUserControl
-    {
-    }
-
-    public class WaveOrdersView : XtraUserControl
     {
     }
 }
