@@ -1,6 +1,4 @@
 using System.Drawing;
-using System.Drawing.Imaging;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -22,16 +20,6 @@ namespace Elrenex.Tests.Client.StockI
         private string Batch(string batchNo)
         {
             return (string)Add("batch", new { WareCode = "W01", WareName = "阿莫西林胶囊", BatchNo = batchNo, ExpireDate = "2027-01-31" })["Id"];
-        }
-
-        private static byte[] Png(int width, int height)
-        {
-            using (var bitmap = new Bitmap(width, height))
-            using (var stream = new MemoryStream())
-            {
-                bitmap.Save(stream, ImageFormat.Png);
-                return stream.ToArray();
-            }
         }
 
         [Fact]
@@ -62,14 +50,18 @@ namespace Elrenex.Tests.Client.StockI
             ShowBills(view, "PH-R1");
             var reports = Get<GridView>(view, "gvItems");
 
+            WebScanFile taken = null;
             Answer(form =>
             {
-                ((frmWebScan)form).Files.Add(new WebScanFile { Name = "检验报告", Ext = ".png", Data = Png(40, 30) });
+                // The virtual camera is opened when the dialog loads; the default capture is a .jpg.
+                Click(Get<Control>(form, "TakePictureButton"));
+                taken = ((frmWebScan)form).Files.SingleOrDefault();
                 form.DialogResult = DialogResult.OK;
             });
             Click(Get<SimpleButton>(view, "btnUpload"));
             Pump(() => reports.RowCount == 1);
-            Assert.Equal("检验报告", ((BatchReport)reports.GetRow(0)).Name);
+            Assert.Equal(".jpg", taken.Ext);
+            Assert.Equal(taken.Name, ((BatchReport)reports.GetRow(0)).Name);
             Assert.Contains(Server.Server.Store.Get("batchreport"), x => (string)x["BillId"] == id);
 
             Size shown = Size.Empty;
@@ -79,7 +71,7 @@ namespace Elrenex.Tests.Client.StockI
                 form.DialogResult = DialogResult.Cancel;
             });
             Click(Get<SimpleButton>(view, "btnViewReport"));
-            Pump(() => shown == new Size(40, 30));
+            Pump(() => shown == new Size(640, 480));
 
             reports.SelectRow(0);
             Answer(DialogResult.OK);
