@@ -29,14 +29,6 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class CheckView2 : XtraUserControl
-    {
-    }
-
-    public class ChecksView : XtraUserControl
-    {
-    }
-
     public class CompanyView : XtraUserControl
     {
     }
@@ -152,31 +144,11 @@ namespace Elrenex.Wms.Client.Views
     {
     }
 
-    public class PurOrdersView : XtraUserControl
-    {
-    }
-
     public class PutawayPoliciesView : XtraUserControl
     {
     }
 
-    public class PutawaysView : XtraUserControl
-    {
-    }
-
-    public class ReceiptsView : XtraUserControl
-    {
-    }
-
-    public class RejectsView : XtraUserControl
-    {
-    }
-
     public class RolesView : XtraUserControl
-    {
-    }
-
-    public class SalOrdersView : XtraUserControl
     {
     }
 
