@@ -30,6 +30,11 @@ namespace Elrenex.Tests.Client
         protected ClientTest(ServerFixture server)
         {
             Server = server;
+            // Mono's WindowsFormsSynchronizationContext posts through one static control, made on the
+            // first thread that used it; xunit runs later classes on other threads, so it is remade here.
+            var invoker = new Control();
+            invoker.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, invoker);
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             App = new WmsAppliction();
             App.ConfigureServices(new ConfigurationBuilder().AddInMemoryCollection(new Dictionary<string, string>
