@@ -86,6 +86,23 @@ namespace Elrenex.Tests.Client
         }
 
         [Fact]
+        public void EveryMenuElementOpensItsViewWithoutAnError()
+        {
+            var main = ShowMain();
+            var handlers = typeof(MainForm).GetMethods(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Where(m => m.Name.StartsWith("ace") && m.Name.EndsWith("_Click") && m.GetParameters().Length == 2).ToList();
+            foreach (var handler in handlers)
+            {
+                handler.Invoke(main, new object[] { main, EventArgs.Empty });
+            }
+            Idle(3000);
+
+            Assert.True(main.DocumentManager.View.Documents.Count() >= handlers.Count - 1);
+            Assert.DoesNotContain(main.DocumentManager.View.Documents, d => d.Control.GetType().Name.EndsWith("View") && d.Control.Controls.Count == 0);
+            Assert.Empty(Dialogs);
+        }
+
+        [Fact]
         public void LicenceRefusalStartsTheCountdown()
         {
             var main = ShowMain();
