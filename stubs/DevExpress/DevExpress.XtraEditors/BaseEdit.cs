@@ -81,6 +81,16 @@ namespace DevExpress.XtraEditors
         {
             SetStyle(ControlStyles.Selectable, false);
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
+            // Mono's Binding shows a null field as DBNull and writes an empty value back as DBNull, which a string or
+            // nullable field refuses, so focus could not leave an empty editor; .NET writes null there.
+            DataBindings.CollectionChanged += (s, e) =>
+            {
+                if (e.Action == CollectionChangeAction.Add && e.Element is Binding binding)
+                {
+                    binding.DataSourceNullValue = null;
+                    binding.Parse += (b, args) => args.Value = args.Value is DBNull ? null : args.Value;
+                }
+            };
         }
 
         public RepositoryItem Properties

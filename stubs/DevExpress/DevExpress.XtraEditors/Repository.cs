@@ -470,6 +470,20 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
     {
+        // Its drop-down button by default; the buttons its creator lists (as designers do) take its place.
+        public RepositoryItemLookUpEdit()
+        {
+            var dropDown = new EditorButton(ButtonPredefines.Combo);
+            Buttons.Add(dropDown);
+            Buttons.Changed += (s, e) =>
+            {
+                if (dropDown != null && Buttons.Count > 1 && Buttons.Remove(dropDown))
+                {
+                    dropDown = null;
+                }
+            };
+        }
+
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
 
         public SearchMode SearchMode { get; set; }

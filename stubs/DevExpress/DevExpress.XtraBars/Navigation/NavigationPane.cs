@@ -107,6 +107,14 @@ namespace DevExpress.XtraBars.Navigation
             buttonPanel.Dock = DockStyle.Left;
             buttonPanel.Width = 140;
             buttonPanel.BackColor = Color.FromArgb(242, 242, 242);
+            // The view's autoscaling shrinks the buttons too low to draw a line of Chinese; they keep their own height.
+            buttonPanel.Layout += (s, e) =>
+            {
+                foreach (Control c in buttonPanel.Controls)
+                {
+                    c.Height = Font.Height + 20;
+                }
+            };
             Controls.Add(buttonPanel);
         }
 
@@ -211,7 +219,6 @@ namespace DevExpress.XtraBars.Navigation
                 button.Text = page.Caption;
                 button.Tag = page;
                 button.Dock = DockStyle.Top;
-                button.Height = Font.Height + 20;
                 button.FlatStyle = FlatStyle.Flat;
                 button.FlatAppearance.BorderSize = 0;
                 button.TextAlign = ContentAlignment.MiddleLeft;
