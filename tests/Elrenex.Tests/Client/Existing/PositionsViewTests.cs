@@ -43,6 +43,19 @@ namespace Elrenex.Tests.Client.Existing
         }
 
         [Fact]
+        public void SearchBoxButtonsSearchAndClear()
+        {
+            var grid = ShowWith("P31", "三十一号位", out var view);
+            Server.Server.Store.Add("position", JObject.FromObject(new { Code = "P32", Name = "三十二号位" }));
+            var find = Get<SearchControl>(view, "beFind");
+            Call(find, "OnEditorButtonClick", find.Properties.Buttons[0]);
+            Pump(() => find.Text == "" && grid.RowCount > 1);
+            find.Text = "P32";
+            Call(find, "OnEditorButtonClick", find.Properties.Buttons[1]);
+            Pump(() => grid.RowCount == 1 && ((Position)grid.GetRow(0)).Code == "P32");
+        }
+
+        [Fact]
         public void EditThroughEditor()
         {
             var grid = ShowWith("P11", "十一号位", out var view);

@@ -57,19 +57,25 @@ namespace Elrenex.Tests.Client.Existing
         }
 
         [Fact]
-        public void EditThroughEditor()
+        public void EditThroughEditorKeepsRoles()
         {
             var view = ShowWithUser("wangwu", "王五");
+            var stored = Server.Server.Store.Get("user").Single(u => (string)u["Username"] == "wangwu");
+            stored["Roles"] = new JArray("354");
+            var ticked = false;
             Answer(form =>
             {
                 Pump(() => Get<SimpleButton>(form, "btnSave").Enabled);
+                ticked = Get<CheckedListBox>(form, "clbRoles").GetItemChecked(0);
                 Get<TextEdit>(form, "txtName").Text = "王五一";
                 Click(Get<SimpleButton>(form, "btnSave"));
             });
             Click(Get<SimpleButton>(view, "btnView"));
             var grid = Get<GridView>(view, "gvItems");
             Pump(() => ((User)grid.GetRow(0)).Name == "王五一");
-            Assert.Equal("王五一", (string)Server.Server.Store.Get("user").Single(u => (string)u["Username"] == "wangwu")["Name"]);
+            Assert.True(ticked);
+            Assert.Equal("王五一", (string)stored["Name"]);
+            Assert.Equal(new[] { "354" }, stored["Roles"].ToObject<string[]>());
         }
 
         [Fact]

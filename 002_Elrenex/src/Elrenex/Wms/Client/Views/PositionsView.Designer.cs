@@ -97,6 +97,7 @@ namespace Elrenex.Wms.Client.Views
             beFind.Properties.NullValuePrompt = "搜索编码/名称";
             beFind.Size = new System.Drawing.Size(120, 24);
             beFind.TabIndex = 8;
+            beFind.ButtonClick += beFind_ButtonClick;
             beFind.KeyUp += beFind_KeyUp;
             // 
             // barManager
