@@ -27,6 +27,11 @@ namespace WmsServer
         /// </summary>
         private static readonly HashSet<string> NotFilters = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "keyword", "pageindex", "pagesize", "start", "end", "items" };
 
+        /// <summary>
+        /// Lists whose views send the search box's text as code (库位资料, 库位恢复, 容器资料, 盘点记录).
+        /// </summary>
+        private static readonly HashSet<string> PartCodes = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "location", "container", "stockcheck" };
+
         private object Generic(Call call)
         {
             var resource = call.Resource;
@@ -115,6 +120,12 @@ namespace WmsServer
                 }
                 bill["State"] = flow.Item2;
                 Stamp(bill, call, "Modified");
+                if (call.Verb == "audit")
+                {
+                    // Who audits is the bill's approver.
+                    Stamp(bill, call, "Approved");
+                    bill["ApprovedBy"] = call.User?["Id"];
+                }
                 return Ok();
             }
             if (call.Verb.StartsWith("un") && call.Id != null)
@@ -129,7 +140,8 @@ namespace WmsServer
 
         /// <summary>
         /// Adds a record made of the fields (all but id and items), with a new Id, State 0, the
-        /// created time and the caller's name; items become lines of resource + "item".
+        /// created time and the caller's name, and the next code of its rule when it has no code;
+        /// items become lines of resource + "item".
         /// </summary>
         public JObject Create(string resource, Call call, JObject fields)
         {
@@ -141,6 +153,7 @@ namespace WmsServer
                 record["State"] = 0;
             }
             Stamp(record, call, "Created");
+            GiveCode(resource, record);
             Join(record);
             Store.Add(resource, record);
             SaveLines(resource, record, fields);
@@ -149,9 +162,10 @@ namespace WmsServer
 
         public JObject Update(string resource, Call call, JObject record, JObject fields)
         {
+            var before = (JObject)record.DeepClone();
             Resources.Merge(record, fields);
             Stamp(record, call, "Modified");
-            Join(record);
+            Join(record, before);
             SaveLines(resource, record, fields);
             return record;
         }
@@ -194,7 +208,7 @@ namespace WmsServer
                     line["Id"] = Store.NewId();
                 }
                 line["BillId"] = billId;
-                if (line["Rowno"] == null || line["Rowno"].Type == JTokenType.Null)
+                if (((int?)line["Rowno"] ?? 0) <= 0)
                 {
                     line["Rowno"] = row;
                 }
@@ -204,9 +218,10 @@ namespace WmsServer
         }
 
         /// <summary>
-        /// For each XxxId naming a record of resource xxx, fills XxxName and XxxCode when absent.
+        /// For each XxxId naming a record of resource xxx, fills XxxName and XxxCode when absent,
+        /// or takes them anew when an update changed the XxxId (before is the record before it).
         /// </summary>
-        private void Join(JObject record)
+        private void Join(JObject record, JObject before = null)
         {
             foreach (var property in record.Properties().ToList())
             {
@@ -220,12 +235,13 @@ namespace WmsServer
                 {
                     continue;
                 }
+                var changed = before != null && Resources.Text(before.GetValue(property.Name, StringComparison.OrdinalIgnoreCase)) != (string)property.Value;
                 foreach (var field in new[] { "Name", "Code" })
                 {
                     var existing = record.GetValue(prefix + field, StringComparison.OrdinalIgnoreCase);
-                    if ((existing == null || existing.Type == JTokenType.Null) && target[field] != null)
+                    if (changed || ((existing == null || existing.Type == JTokenType.Null) && target[field] != null))
                     {
-                        record[prefix + field] = target[field].DeepClone();
+                        record[prefix + field] = target[field]?.DeepClone();
                     }
                 }
             }
@@ -255,7 +271,8 @@ namespace WmsServer
         /// <summary>
         /// keyword matches Code, Name or MnemoCode (contains, any case); start/end bound BillDate
         /// (else CreatedTime) by day; every other param is an equal match, a comma list matching any
-        /// of its values. A param naming no property of a record does not filter that record.
+        /// of its values, but code in the lists of PartCodes matches any part of the Code. A param
+        /// naming no property of a record does not filter that record.
         /// </summary>
         public static IEnumerable<JObject> Filter(IEnumerable<JObject> rows, Call call)
         {
@@ -263,6 +280,11 @@ namespace WmsServer
             {
                 if (NotFilters.Contains(pair.Key))
                 {
+                    continue;
+                }
+                if (call.Verb == "list" && PartCodes.Contains(call.Resource ?? "") && pair.Key.Equals("code", StringComparison.OrdinalIgnoreCase))
+                {
+                    rows = rows.Where(x => Resources.Text(x.GetValue("Code", StringComparison.OrdinalIgnoreCase)).IndexOf(pair.Value, StringComparison.OrdinalIgnoreCase) >= 0);
                     continue;
                 }
                 var values = pair.Value.Split(',').Select(x => x.Trim()).ToList();

@@ -2,8 +2,9 @@
 // out-checks and transport bills, each computed from the Store.
 //
 // States: outorder 0 new, 1 in a wave, 2 picking, 3 picked, 4 checked; pick 0 to pick, 1 picking,
-// 2 picked, 3 checked, 9 cancelled (Type 1 whole pieces, 2 part pieces); outcheck 0, 9 cancelled;
-// transportbill 0, 2 confirmed (generic confirm), 9 cancelled.
+// 2 picked, 3 checked, 9 cancelled (Type 1 whole pieces, 2 part pieces); outcheck 0, 9 cancelled
+// (its picks and order picked again); transportbill 0, 2 confirmed (generic confirm), 9 cancelled.
+// A cancelled pick's or check's lines are not offered to later steps.
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
@@ -206,7 +207,9 @@ namespace WmsServer
                     var checkItem = line == null ? new JObject() : (JObject)line.DeepClone();
                     checkItem.Remove("Id");
                     checkItem.Remove("BillId");
-                    Resources.Merge(checkItem, item);
+                    checkItem.Remove("Rowno");
+                    // What the client leaves empty (null, "", 0, false) keeps the pick line's copy.
+                    Resources.Merge(checkItem, new JObject(item.Properties().Where(x => !Empty(x.Value) || Empty(checkItem.GetValue(x.Name, StringComparison.OrdinalIgnoreCase)))));
                     checkItem["BillCode"] = order?["Code"];
                     checkItem["BillDate"] = order?["BillDate"];
                     checkItem["CustomerId"] = order?["CustomerId"];
@@ -233,7 +236,7 @@ namespace WmsServer
                     ["TransportState"] = 0,
                     ["items"] = items,
                 });
-                check["Code"] = "FH" + check["Id"];
+                Coded(check, "FH");
                 foreach (var checkedPick in type == 1 ? new[] { pick } : PicksOf(order).Where(x => Int(x, "State") == 2).ToArray())
                 {
                     checkedPick["State"] = 3;
@@ -244,7 +247,8 @@ namespace WmsServer
                 }
                 return Ok(new JObject { ["id"] = check["Id"] });
             };
-            Routes["outcheck/items"] = call => List(Filter(Store.Rows("outcheckitem"), call));
+            // Lines offered (no billId) are not those of cancelled checks.
+            Routes["outcheck/items"] = call => List(Filter(Store.Rows("outcheckitem"), call).Where(x => call.Param("billId") != null || Int(Store.Find("outcheck", (string)x["BillId"]) ?? new JObject(), "State") != 9));
             Routes["outcheck/cancel"] = call =>
             {
                 var check = Store.Find("outcheck", call.Id);
@@ -254,6 +258,21 @@ namespace WmsServer
                 }
                 check["State"] = 9;
                 Stamp(check, call, "Modified");
+                // Its picks and order are picked again, their lines not yet checked.
+                foreach (var line in LineRows("outcheck", (string)check["Id"]).Select(x => Store.Find("pickitem", (string)x["SourceItemId"])).Where(x => x != null))
+                {
+                    line["CheckQty"] = 0;
+                    var pick = Store.Find("pick", (string)line["BillId"]);
+                    if (pick != null && Int(pick, "State") == 3)
+                    {
+                        pick["State"] = 2;
+                    }
+                }
+                var order = Store.Find("outorder", (string)check["OrderId"]);
+                if (order != null && Int(order, "State") == 4)
+                {
+                    order["State"] = 3;
+                }
                 return Ok();
             };
 
@@ -293,6 +312,11 @@ namespace WmsServer
         private static int Int(JObject record, string field)
         {
             return (int?)record.GetValue(field, StringComparison.OrdinalIgnoreCase) ?? 0;
+        }
+
+        private static bool Empty(JToken token)
+        {
+            return new[] { "", "0", "False" }.Contains(Resources.Text(token));
         }
 
         private static List<string> Ids(Call call)
@@ -354,6 +378,7 @@ namespace WmsServer
                         x["CustomerId"] = order["CustomerId"];
                         x["CustomerName"] = order["CustomerName"];
                         x["PickQty"] = 0;
+                        x["CheckQty"] = 0;
                         return x;
                     }));
                     var pick = Create("pick", call, new JObject
@@ -369,7 +394,7 @@ namespace WmsServer
                         ["VarietyQty"] = group.Select(x => (string)x["WareId"]).Distinct().Count(),
                         ["items"] = items,
                     });
-                    pick["Code"] = "JH" + pick["Id"];
+                    Coded(pick, "JH");
                     foreach (var line in LineRows("pick", (string)pick["Id"]))
                     {
                         line["BillCode"] = pick["Code"];

@@ -1,8 +1,9 @@
 // The warehouse server stand-in: routes of the system views (code rules, print settings, company,
-// putaway and pick policies), each computed from the Store.
+// putaway and pick policies), each computed from the Store, and the codes that the rules give.
 using Newtonsoft.Json.Linq;
 using System;
 using System.Linq;
+using System.Text;
 
 namespace WmsServer
 {
@@ -74,6 +75,46 @@ namespace WmsServer
             };
             Routes["policy/putaway/create"] = putaway;
             Routes["policy/putaway/update"] = putaway;
+        }
+
+        /// <summary>
+        /// A bill created without a code gets the next code of the sequence (编码规则) whose Code
+        /// names its resource: the parts of its rules in Rowno order, Type 0 the Value as it is,
+        /// 1 today's date in the Value's format (yyyyMMdd when empty), 2 a serial number of Length
+        /// digits that starts again from 1 as Reset says (1 never, 2 each day, 3 each month). The
+        /// serial rule keeps the last number given (Serial) and the period it belongs to (Period).
+        /// </summary>
+        private void GiveCode(string resource, JObject bill)
+        {
+            var code = resource == "entryorder" ? "PUTAWAY" : resource == "transferorder" ? "TRANSFER" : resource;
+            var sequence = Store.Rows("sequence").FirstOrDefault(x => string.Equals((string)x["Code"], code, StringComparison.OrdinalIgnoreCase));
+            var rules = Store.Rows("sequencerule").Where(x => sequence != null && Resources.Text(x.GetValue("BillId", StringComparison.OrdinalIgnoreCase)) == (string)sequence["Id"]).OrderBy(x => Int(x, "Rowno")).ToList();
+            if (!string.IsNullOrEmpty((string)bill["Code"]) || rules.Count == 0)
+            {
+                return;
+            }
+            var text = new StringBuilder();
+            foreach (var rule in rules)
+            {
+                var value = (string)rule["Value"];
+                switch (Int(rule, "Type"))
+                {
+                    case 1:
+                        text.Append(DateTime.Now.ToString(string.IsNullOrEmpty(value) ? "yyyyMMdd" : value));
+                        break;
+                    case 2:
+                        var reset = Int(rule, "Reset");
+                        var period = reset == 2 ? DateTime.Today.ToString("yyyyMMdd") : reset == 3 ? DateTime.Today.ToString("yyyyMM") : "";
+                        rule["Serial"] = Resources.Text(rule["Period"]) == period ? Int(rule, "Serial") + 1 : 1;
+                        rule["Period"] = period;
+                        text.Append(Int(rule, "Serial").ToString().PadLeft(Int(rule, "Length"), '0'));
+                        break;
+                    default:
+                        text.Append(value);
+                        break;
+                }
+            }
+            bill["Code"] = text.ToString();
         }
     }
 }

@@ -134,8 +134,9 @@ namespace WmsServer
             // Stock entry lines come from /stockentry/detail/{billId}.
             Routes["stockentry/detail"] = call => Lines("stockentry", call.Id);
 
-            // Pick lines (pickitem): the tag printer lists the unprinted ones and marks each printed.
-            Routes["pick/detail/prints"] = call => List(Store.Rows("pickitem").Where(x => (bool?)x["Printed"] != true));
+            // Pick lines (pickitem): the tag printer lists the unprinted ones of whole-piece picks
+            // that are not cancelled and marks each printed.
+            Routes["pick/detail/prints"] = call => List(Store.Rows("pickitem").Where(x => (bool?)x["Printed"] != true && Store.Find("pick", (string)x["BillId"]) is JObject pick && Int(pick, "Type") == 1 && Int(pick, "State") != 9));
             Routes["pick/detail/print"] = call =>
             {
                 var line = Store.Find("pickitem", call.Id);
@@ -146,7 +147,7 @@ namespace WmsServer
                 line["Printed"] = true;
                 return Ok();
             };
-            Routes["pick/picked"] = call => List(Filter(Store.Rows("pickitem"), call));
+            Routes["pick/picked"] = call => List(Filter(Store.Rows("pickitem"), call).Where(x => Int(Store.Find("pick", (string)x["BillId"]) ?? new JObject(), "State") != 9));
 
             // Trace-code look-up: records of resource alihealthcode keyed by Code.
             Routes["alihealth/querycode"] = call =>

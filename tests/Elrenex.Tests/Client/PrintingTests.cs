@@ -52,7 +52,11 @@ namespace Elrenex.Tests.Client
         public void AutoPrintTagViewPrintsPendingLabelsAndMarksThem()
         {
             TemplateData(PrintCode.TAG_WHOLE_PICK_BY_ITEM)["Data"] = Convert.ToBase64String(Encoding.UTF8.GetBytes("{\"label\":1}"));
-            var item = Server.Server.Store.Add("pickitem", new JObject { ["WareName"] = "阿莫西林", ["Qty"] = 10 });
+            var store = Server.Server.Store;
+            var item = store.Add("pickitem", new JObject { ["WareName"] = "阿莫西林", ["Qty"] = 10, ["BillId"] = store.Add("pick", new JObject { ["Type"] = 1 })["Id"] });
+            // Part-piece and cancelled picks' lines get no whole-case label.
+            store.Add("pickitem", new JObject { ["WareName"] = "布洛芬", ["BillId"] = store.Add("pick", new JObject { ["Type"] = 2 })["Id"] });
+            store.Add("pickitem", new JObject { ["WareName"] = "布洛芬", ["BillId"] = store.Add("pick", new JObject { ["Type"] = 1, ["State"] = 9 })["Id"] });
             Directory.CreateDirectory(PdfFolder);
             var since = DateTime.Now.AddSeconds(-1);
 

@@ -19,19 +19,28 @@ namespace Elrenex.Tests.Client.BaseDataII
 
         private int Live => Server.Server.Store.Get("location").Count(x => (bool?)x["Deleted"] != true);
 
+        /// <summary>
+        /// The edit moves the location to another area, whose name it then carries; a part of its code finds it.
+        /// </summary>
         [Fact]
         public void EditSavesFields()
         {
-            Add("location", new { Code = "E-01", WarehouseId = warehouseId, AreaId = areaId });
+            Add("location", new { Code = "E-01", WarehouseId = warehouseId, AreaId = areaId, AreaName = "库位测试区" });
+            var otherArea = Add("area", new { Code = "LE", Name = "库位移入区", WarehouseId = warehouseId });
             var view = Show(new LocationsView());
             var grid = Grid(view, Live);
 
             Focus(grid, "E-01");
-            Answer(form => Fill(form, "btnSave", ("txtName", "一号位"), ("spnTier", 3), ("chkWareMix", true)));
+            Answer(form => Fill(form, "btnSave", ("txtName", "一号位"), ("spnTier", 3), ("chkWareMix", true), ("lueAreaId", "库位移入区")));
             Click(Get<SimpleButton>(view, "btnView"));
             Pump(() => (string)Stored("location", "E-01")["Name"] == "一号位");
             Assert.Equal(3, (int)Stored("location", "E-01")["Tier"]);
             Assert.True((bool)Stored("location", "E-01").GetValue("WareMix", System.StringComparison.OrdinalIgnoreCase));
+            Assert.Equal((otherArea, "库位移入区"), ((string)Stored("location", "E-01")["AreaId"], (string)Stored("location", "E-01")["AreaName"]));
+
+            Get<SearchControl>(view, "beFind").Text = "E-0";
+            Click(Get<SimpleButton>(view, "btnRefresh"));
+            Focus(Grid(view, 1), "E-01");
         }
 
         [Fact]

@@ -16,6 +16,10 @@ namespace Elrenex.Tests.Client.Existing
         {
         }
 
+        /// <summary>
+        /// Saved without a code or time, the check gets them, its checker and its receipt's code; needing
+        /// no second check, it is done and gives its putaway.
+        /// </summary>
         [Fact]
         public void CheckReceiptLinesThenSave()
         {
@@ -45,6 +49,13 @@ namespace Elrenex.Tests.Client.Existing
             Assert.Equal((string)line["Id"], (string)saved["SourceItemId"]);
             Assert.Equal(20m, (decimal)saved["Qty"]);
             Assert.Equal("合格", (string)saved["Appearance"]);
+            Assert.Equal(1, (int)saved["Rowno"]);
+            Assert.StartsWith("YS" + System.DateTime.Today.ToString("yyyyMMdd"), (string)check["Code"]);
+            Assert.Equal((App.User.Name, "SH-C01", 2), ((string)check["CheckName1"], (string)check["SourceCode"], (int)check["State"]));
+            Assert.Equal(System.DateTime.Today, System.DateTime.Parse((string)check["CheckTime1"]).Date);
+            var putaway = Server.Server.Store.Get("entryorder").Single(x => (string)x["SourceId"] == (string)check["Id"]);
+            var putawayLine = Server.Server.Store.Get("entryorderitem").Single(x => (string)x["BillId"] == (string)putaway["Id"]);
+            Assert.Equal((20m, true, (string)saved["Id"]), ((decimal)putawayLine["Qty"], (bool)putawayLine["Qualified"], (string)putawayLine["SourceItemId"]));
         }
     }
 }

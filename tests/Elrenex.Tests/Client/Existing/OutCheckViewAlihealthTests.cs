@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Elrenex.Wms.Client.Views;
+using Elrenex.Wms.Web.Reqeust;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -14,15 +15,26 @@ namespace Elrenex.Tests.Client.Existing
         {
         }
 
+        /// <summary>
+        /// The order's lines are those of its picks picked through the program, not of a cancelled one.
+        /// </summary>
         [Fact]
         public void ScanPickedOrderThenConfirm()
         {
-            var order = Server.Server.Store.Add("outorder", JObject.FromObject(new { Code = "XS-001", State = 3 }));
-            var line = Server.Server.Store.Add("pickitem", JObject.FromObject(new
+            var store = Server.Server.Store;
+            var order = store.Add("outorder", JObject.FromObject(new { Code = "XS-001", State = 0 }));
+            store.Add("outorderitem", JObject.FromObject(new
             {
-                SourceId = (string)order["Id"], WareId = "W1", WareName = "复方甘草片", ApprovalNumber = "国药准字H2",
-                BatchNo = "B3", ProduceDate = "2025-03-01", ExpireDate = "2028-02-29", Qty = 10, PickQty = 10, CheckQty = 0, PackageQty = 10, SealType = 0,
+                BillId = (string)order["Id"], WareId = "W1", WareName = "复方甘草片", ApprovalNumber = "国药准字H2",
+                BatchNo = "B3", ProduceDate = "2025-03-01", ExpireDate = "2028-02-29", Qty = 10, PackageQty = 10,
             }));
+            Wait(Client.ExecuteAsync(new GeneratePickOrderRequest { Ids = { (string)order["Id"] } }));
+            var complete = new CompletePickOrderRequest();
+            complete.Ids.Add((string)store.Rows("pick").Single(x => (string)x["SourceId"] == (string)order["Id"])["Id"]);
+            Wait(Client.ExecuteAsync(complete));
+            var line = store.Rows("pickitem").Single(x => (string)x["SourceId"] == (string)order["Id"]);
+            var cancelled = store.Add("pick", JObject.FromObject(new { SourceId = (string)order["Id"], Type = 2, State = 9 }));
+            store.Add("pickitem", JObject.FromObject(new { BillId = (string)cancelled["Id"], SourceId = (string)order["Id"], WareId = "W1", Qty = 6, PickQty = 6 }));
             Server.Server.Store.Add("alihealthcode", JObject.FromObject(new
             {
                 Code = "82000000000000000002", ApprovalLicenceNo = "国药准字H2", PackageQty = 10, BatchNo = "B3",

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Elrenex.Wms.Client.Views;
 using Elrenex.Wms.Web.Domain;
@@ -16,6 +17,10 @@ namespace Elrenex.Tests.Client.Existing
         {
         }
 
+        /// <summary>
+        /// Saved without a code, the receipt gets the next code of its rule, the order line what was
+        /// received and rejected (the order is then done), and the rejected quantity a reject.
+        /// </summary>
         [Fact]
         public void ReceiveAgainstInboundOrderThenSave()
         {
@@ -38,6 +43,8 @@ namespace Elrenex.Tests.Client.Existing
             Pump(() => items.DataSource is IList<ReceiptItem> list && list.Count == 1);
             var item = ((IList<ReceiptItem>)items.DataSource)[0];
             Assert.Equal(new[] { 25m, 2m, 5m }, new[] { item.Qty, item.PCS, item.LCL });
+            Get<GridView>(view, "gvItems").SetRowCellValue(0, Get<GridColumn>(view, "gcQty"), 20m);
+            Assert.Equal(5m, item.RejectQty);
 
             Click(Get<SimpleButton>(view, "btnSaveAndNew"));
             Pump(() => ((IList<ReceiptItem>)items.DataSource).Count == 0);
@@ -46,7 +53,13 @@ namespace Elrenex.Tests.Client.Existing
             Assert.Equal("CG-001", (string)receipt["SourceCode"]);
             var saved = Server.Server.Store.Get("receiptitem").Single(x => (string)x["BillId"] == (string)receipt["Id"]);
             Assert.Equal((string)line["Id"], (string)saved["SourceItemId"]);
-            Assert.Equal(25m, (decimal)saved["Qty"]);
+            Assert.Equal(20m, (decimal)saved["Qty"]);
+            Assert.Equal("SH" + System.DateTime.Today.ToString("yyyyMMdd") + "0001", (string)receipt["Code"]);
+            Assert.Equal(new[] { 20m, 5m }, new[] { (decimal)line["ReceiptQty"], (decimal)line["RejectedQty"] });
+            Assert.Equal(2, (int)order["State"]);
+            var reject = Server.Server.Store.Get("reject").Single(x => (string)x["SourceId"] == (string)receipt["Id"]);
+            Assert.Equal((string)receipt["Code"], (string)reject["SourceCode"]);
+            Assert.Equal(5m, (decimal)Server.Server.Store.Get("rejectitem").Single(x => (string)x["BillId"] == (string)reject["Id"])["Qty"]);
         }
     }
 }

@@ -27,6 +27,8 @@ namespace Elrenex.Tests.Client.Inbound
             Assert.Equal(2, (int)check["State"]);
             Assert.Equal((string)App.User.Name, (string)check["CheckName2"]);
             Assert.Equal(8m, (decimal)Server.Server.Store.Rows("checkitem").Single(x => (string)x["BillId"] == id)["CheckQty"]);
+            var putaway = Server.Server.Store.Rows("entryorder").Single(x => (string)x["SourceId"] == id);
+            Assert.Equal(("EC01", 8m), ((string)putaway["SourceCode"], (decimal)putaway["Qty"]));
         }
 
         [Fact]

@@ -24,7 +24,7 @@ namespace Elrenex.Tests.Client.Inbound
                 Press(view, step);
                 Pump(() => Bills.RowCount == 1 && ((Reject)Bills.GetRow(0)).State != state);
             }
-            Assert.Equal(2, (int)Find("reject", id)["State"]);
+            Assert.Equal((2, App.User.Name), ((int)Find("reject", id)["State"], (string)Find("reject", id)["ApprovedName"]));
             Assert.Contains("您确认要完成单据JS01吗？", Dialogs.Last());
         }
 

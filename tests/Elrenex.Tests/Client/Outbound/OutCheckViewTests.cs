@@ -30,7 +30,9 @@ namespace Elrenex.Tests.Client.Outbound
             Pump(() => (int)order["State"] == 4);
             var check = Store.Rows("outcheck").Single();
             Assert.Equal("SO1", (string)check["OrderCode"]);
-            Assert.Equal(3, Store.Rows("outcheckitem").Count(x => (string)x["BillId"] == (string)check["Id"]));
+            var lines = Store.Rows("outcheckitem").Where(x => (string)x["BillId"] == (string)check["Id"]).ToList();
+            Assert.Equal(new[] { 1, 2, 3 }, lines.Select(x => (int)x["Rowno"]));
+            Assert.All(lines, x => Assert.True((decimal)x["PackageQty"] > 0 && (string)x["WareName"] != null));
             Assert.All(Picks(order), x => Assert.Equal(3, (int)x["State"]));
         }
 

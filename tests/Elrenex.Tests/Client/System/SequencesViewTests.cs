@@ -19,7 +19,7 @@ namespace Elrenex.Tests.Client.SystemViews
         {
             var view = Show(new SequencesView());
             var grid = Get<GridView>(view, "gvItems");
-            Pump(() => grid.RowCount == 8);
+            Pump(() => grid.RowCount == Server.Server.Store.Get("sequence").Count);
 
             Get<SearchControl>(view, "beFind").Text = "收货";
             Click(Get<SimpleButton>(view, "btnRefresh"));
@@ -38,12 +38,13 @@ namespace Elrenex.Tests.Client.SystemViews
         [Fact]
         public void AddEditDeleteRules()
         {
+            var id = (string)Server.Server.Store.Add("sequence", Newtonsoft.Json.Linq.JObject.FromObject(new { Code = "TEST", Name = "无规则的编码" }))["Id"];
             var view = Show(new SequencesView());
             var grid = Get<GridView>(view, "gvItems");
             var rules = Get<GridView>(view, "gvRules");
-            Pump(() => grid.RowCount == 8);
-            grid.FocusedRowHandle = 1;
-            var sequence = (Sequence)grid.GetRow(1);
+            Pump(() => grid.RowCount == Server.Server.Store.Get("sequence").Count);
+            grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(x => ((Sequence)grid.GetRow(x)).Id == id);
+            var sequence = (Sequence)grid.GetRow(grid.FocusedRowHandle);
 
             Click(Get<SimpleButton>(view, "btnRuleEdit"));
             Assert.Contains("请选择要修改的规则！", Dialogs.Last());
@@ -73,7 +74,7 @@ namespace Elrenex.Tests.Client.SystemViews
             Answer(DialogResult.OK);
             Click(Get<SimpleButton>(view, "btnRuleDelete"));
             Pump(() => rules.RowCount == 0);
-            Assert.Empty(Server.Server.Store.Get("sequencerule"));
+            Assert.DoesNotContain(Server.Server.Store.Get("sequencerule"), x => (string)x["Billid"] == id);
         }
     }
 }
