@@ -1,7 +1,8 @@
 // The warehouse server stand-in: routes of the statistics and trace-code views (stock movements
 // and balances, near-expiry warning, differences, workload, occupation, trace-code upload), each
 // computed from the Store. Movements are stockdetail records with a signed Qty (out is negative);
-// balances are stockbalance records; both name a stock by OwnerId, WareId, BatchNo and LocationId.
+// balances are stockbalance records; both name a stock by OwnerId, WareId, BatchNo, LocationId and
+// Qualified.
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
@@ -155,7 +156,7 @@ namespace WmsServer
 
         private IEnumerable<JObject> Movements(JObject balance)
         {
-            return Store.Rows("stockdetail").Where(x => new[] { "OwnerId", "WareId", "BatchNo", "LocationId" }.All(f => Resources.Text(x[f]) == Resources.Text(balance[f])));
+            return Store.Rows("stockdetail").Where(x => new[] { "OwnerId", "WareId", "BatchNo", "LocationId", "Qualified" }.All(f => Resources.Text(x[f]) == Resources.Text(balance[f])));
         }
     }
 }

@@ -22,6 +22,8 @@ namespace WmsServer
 
         partial void AddStatisticsRoutes();
 
+        partial void AddStockRoutes();
+
         private void AddViewRoutes()
         {
             AddBaseDataIRoutes();
@@ -33,6 +35,8 @@ namespace WmsServer
             AddStockIIIRoutes();
             AddSystemRoutes();
             AddStatisticsRoutes();
+            // Last: the stock ledger wraps the routes above that end the bills moving stock.
+            AddStockRoutes();
         }
     }
 }

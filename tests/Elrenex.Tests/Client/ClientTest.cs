@@ -142,6 +142,15 @@ namespace Elrenex.Tests.Client
             return task.Result;
         }
 
+        /// <summary>
+        /// The one stock of a ware at a location (of the batch and qualification, where given) as 库存结余 shows it.
+        /// </summary>
+        protected Elrenex.Wms.Web.Domain.StockBalance Stock(string wareId, string locationId, string batchNo = null, bool? qualified = null)
+        {
+            var request = new Elrenex.Wms.Web.Reqeust.SearchStockBalanceRequest { WareId = wareId, LocationId = locationId, BatchNo = batchNo, Qualified = qualified, PageIndex = 1, PageSize = 10 };
+            return Wait(Client.ExecuteAsync(request)).Data.Single();
+        }
+
         protected static T Get<T>(object owner, string field)
         {
             return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);

@@ -2,6 +2,7 @@ using System.Linq;
 using DevExpress.XtraGrid.Views.Grid;
 using Elrenex.Wms.Client.Views;
 using Elrenex.Wms.Web.Domain;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Elrenex.Tests.Client.Outbound
@@ -24,10 +25,22 @@ namespace Elrenex.Tests.Client.Outbound
             return Enumerable.Range(0, grid.RowCount).First(x => ((PickOrder)grid.GetRow(x)).Type == type);
         }
 
-        [Fact]
-        public void CompletesTheSelectedPicks()
+        /// <summary>
+        /// 100 of ware A, batch B1, is the only stock: the order's 25 of it occupy it when its picks are made.
+        /// </summary>
+        private JObject Stocked()
         {
+            Store.Get("stockbalance").Clear();
+            Store.Add("stockbalance", JObject.FromObject(new { WareId = "A", BatchNo = "B1", LocationId = "511", Qualified = true, Qty = 100m }));
             var order = Picked("SO1", false);
+            Assert.Equal(25m, Stock("A", "511").OccupyQty);
+            return order;
+        }
+
+        [Fact]
+        public void CompletesTheSelectedPicksTakingTheirStock()
+        {
+            var order = Stocked();
             var view = Show(new PicksViews());
             var grid = Open(view);
             Pump(() => Get<GridView>(view, "gvItems").RowCount > 0);
@@ -36,17 +49,19 @@ namespace Elrenex.Tests.Client.Outbound
             Confirm(view, "完成");
             Pump(() => (int)order["State"] == 3);
             Assert.All(Picks(order), x => Assert.Equal(2, (int)x["State"]));
+            Assert.Equal(new[] { 75m, 0m }, new[] { Stock("A", "511").Qty, Stock("A", "511").OccupyQty });
         }
 
         [Fact]
         public void CancelsAPickButNotACompletedOne()
         {
-            var order = Picked("SO1", false);
+            var order = Stocked();
             var view = Show(new PicksViews());
             var grid = Open(view);
             grid.FocusedRowHandle = Row(grid, 2);
             Confirm(view, "取消");
             Pump(() => (int)Picks(order)[1]["State"] == 9);
+            Assert.Equal(20m, Stock("A", "511").OccupyQty);
 
             Pump(() => grid.RowCount == 2 && ((PickOrder)grid.GetRow(Row(grid, 2))).State == 9);
             grid.SelectRow(Row(grid, 2));

@@ -16,7 +16,7 @@ namespace Elrenex.Tests.Client.StockI
         private string Bill(string code, int state)
         {
             var bill = Add("batchadjust", new { Code = code, State = state, BillDate = "2026-12-01", Reason = "批号录入错误" });
-            Add("batchadjustitem", new { BillId = (string)bill["Id"], Rowno = 1, WareName = "阿莫西林胶囊", OldBatchNo = "A", BatchNo = "B", Qty = 5 });
+            Add("batchadjustitem", new { BillId = (string)bill["Id"], Rowno = 1, WareId = "W-" + code, WareName = "阿莫西林胶囊", LocationId = "L1", Qualified = true, OldBatchNo = "A", BatchNo = "B", Qty = 5 });
             return (string)bill["Id"];
         }
 
@@ -42,6 +42,7 @@ namespace Elrenex.Tests.Client.StockI
         [Fact]
         public void AuditUnauditThenCompleteAfterAudit()
         {
+            Add("stockbalance", new { WareId = "W-PT-A1", BatchNo = "A", LocationId = "L1", Qualified = true, Qty = 5m });
             var id = Bill("PT-A1", 0);
             var view = new BatchAdjustsView();
             var grid = ShowBills(view, "PT-A1");
@@ -57,6 +58,7 @@ namespace Elrenex.Tests.Client.StockI
             Pump(() => grid.RowCount == 1 && ((BatchAdjust)grid.GetRow(0)).State == 1);
             Run(view, "btnComplete");
             Pump(() => (int)Find("batchadjust", id)["State"] == 2);
+            Assert.Equal(new[] { 0m, 5m }, new[] { Stock("W-PT-A1", "L1", "A").Qty, Stock("W-PT-A1", "L1", "B").Qty });
         }
 
         [Fact]

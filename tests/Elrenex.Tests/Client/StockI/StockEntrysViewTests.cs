@@ -2,6 +2,7 @@ using System.Linq;
 using DevExpress.XtraGrid.Views.Grid;
 using Elrenex.Wms.Client.Views;
 using Elrenex.Wms.Web.Domain;
+using Elrenex.Wms.Web.Reqeust;
 using Xunit;
 
 namespace Elrenex.Tests.Client.StockI
@@ -15,7 +16,7 @@ namespace Elrenex.Tests.Client.StockI
         private string Bill(string code, int state)
         {
             var bill = Add("stockentry", new { Code = code, State = state, BillDate = "2026-12-01" });
-            Add("stockentryitem", new { BillId = (string)bill["Id"], Rowno = 1, WareName = "阿莫西林胶囊", BatchNo = "B1", Qty = 10 });
+            Add("stockentryitem", new { BillId = (string)bill["Id"], Rowno = 1, WareId = "W-" + code, WareName = "阿莫西林胶囊", BatchNo = "B1", Qty = 10, Qualified = true });
             return (string)bill["Id"];
         }
 
@@ -41,9 +42,14 @@ namespace Elrenex.Tests.Client.StockI
             Act(view, "审核(&A)");
             Pump(() => (int)Find("stockentry", id)["State"] == 1);
             Pump(() => grid.RowCount == 1 && ((StockEntry)grid.GetRow(0)).State == 1);
+            // The seed's only location takes the stock, and 库存流水 shows the movement.
+            Assert.Equal(10m, Stock("W-SE-A1", "511").Qty);
+            var movement = Wait(Client.ExecuteAsync(new SearchStockDetailRequest { SourceCode = "SE-A1", PageIndex = 1, PageSize = 10 })).Data.Single();
+            Assert.Equal(new object[] { 10m, "A01-01-01" }, new object[] { movement.Qty, movement.LocationCode });
 
             Act(view, "反审核(&U)");
             Pump(() => (int)Find("stockentry", id)["State"] == 0);
+            Assert.Equal(0m, Stock("W-SE-A1", "511").Qty);
         }
 
         [Fact]

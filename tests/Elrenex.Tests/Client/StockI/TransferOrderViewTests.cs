@@ -35,6 +35,7 @@ namespace Elrenex.Tests.Client.StockI
             Assert.Equal("TL1", (string)item["LocationId"]);
             Assert.Equal("TL2", (string)item["PutawayLocationId"]);
             Assert.Equal(20m, (decimal)item["Qty"]);
+            Assert.Equal(20m, (decimal)bill["Qty"]);
         }
 
         [Fact]

@@ -141,6 +141,17 @@ namespace Elrenex.Tests.Client.StockII
             Click(Get<SimpleButton>(View, "btnSearch"));
             Pump(() => Bills.RowCount == 1 && Field(Bills, "Code") as string == "S001");
         }
+
+        [Fact]
+        public void AuditMakesTheStockUnqualified()
+        {
+            Server.Server.Store.Add("stockbalance", JObject.FromObject(new { WareId = "w9", BatchNo = "B1", LocationId = "L1", Qualified = true, Qty = 10 }));
+            Server.Server.Store.Add("stopitem", JObject.FromObject(new { BillId = "901", WareId = "w9", BatchNo = "B1", LocationId = "L1", Qualified = true, Qty = 4 }));
+            Open();
+            Act("审核", 0);
+            Pump(() => State("901") == "1");
+            Assert.Equal(new[] { 6m, 4m }, new[] { Stock("w9", "L1", qualified: true).Qty, Stock("w9", "L1", qualified: false).Qty });
+        }
     }
 
     public class StockRestoresViewTests : StockBillsViewTests<StockRestoresView>
@@ -172,11 +183,14 @@ namespace Elrenex.Tests.Client.StockII
         }
 
         [Fact]
-        public void Completes()
+        public void CompletionTakesTheStock()
         {
+            Server.Server.Store.Add("stockbalance", JObject.FromObject(new { WareId = "w8", BatchNo = "B1", LocationId = "L1", Qualified = false, Qty = 10 }));
+            Server.Server.Store.Add("destructionitem", JObject.FromObject(new { BillId = "902", WareId = "w8", BatchNo = "B1", LocationId = "L1", Qty = 4 }));
             Open();
             Act("完成", 1);
             Pump(() => State("902") == "2");
+            Assert.Equal(6m, Stock("w8", "L1").Qty);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
@@ -16,7 +17,7 @@ namespace Elrenex.Tests.Client.StockIII
         public StockProfitLossViewTests(ServerFixture server) : base(server)
         {
             profit = AddBill("stockprofitloss", new { Code = "PYPD01", Type = 0, State = 0 }, new { WareName = "阿莫西林", Qty = 2m });
-            loss = AddBill("stockprofitloss", new { Code = "PKPD01", Type = 1, State = 0 }, new { WareName = "布洛芬", Qty = 2m });
+            loss = AddBill("stockprofitloss", new { Code = "PKPD01", Type = 1, State = 0 }, new { WareId = "W2", WareName = "布洛芬", BatchNo = "B1", LocationId = "L1", Qualified = true, Qty = 2m });
         }
 
         [Fact]
@@ -32,11 +33,23 @@ namespace Elrenex.Tests.Client.StockIII
         }
 
         [Fact]
-        public void LosssViewBooksLossBill()
+        public void LosssViewBooksLossBillOffTheStock()
         {
+            Add("stockbalance", new { WareId = "W2", BatchNo = "B1", LocationId = "L1", Qualified = true, Qty = 10m });
             var view = Open(new StockLosssView(), 1, 1);
             Press(view, "过账", DialogResult.OK);
             Pump(() => (int)loss["State"] == 2);
+            Assert.Equal(8m, Stock("W2", "L1").Qty);
+        }
+
+        [Fact]
+        public void LossBeyondTheStockIsRefused()
+        {
+            Add("stockbalance", new { WareId = "W2", BatchNo = "B1", LocationId = "L1", Qualified = true, Qty = 1m });
+            var view = Open(new StockLosssView(), 1, 1);
+            Press(view, "过账", DialogResult.OK);
+            Pump(() => Dialogs.Any(x => x.Contains("库存不足：布洛芬 批号B1")));
+            Assert.Equal(new[] { 0m, 1m }, new[] { (decimal)loss["State"], Stock("W2", "L1").Qty });
         }
 
         [Fact]
