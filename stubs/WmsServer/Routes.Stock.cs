@@ -55,15 +55,15 @@ namespace WmsServer
                 {
                     line["LocationId"] = WareLocation((string)line["WareId"]) ?? (string)Store.Rows("location").Where(x => (bool?)x["Deleted"] != true).OrderBy(x => (string)x["Code"]).FirstOrDefault()?["Id"];
                 }
-                return Change(moves, bill, line, Stock(line), Dec(line, "Qty"), 80);
+                return Change(moves, bill, line, Stock(line), Number(line, "Qty"), 80);
             });
-            Book("stockentry/unaudit", (bill, line, moves) => Change(moves, bill, line, Stock(line), -Dec(line, "Qty"), 99));
+            Book("stockentry/unaudit", (bill, line, moves) => Change(moves, bill, line, Stock(line), -Number(line, "Qty"), 99));
 
             // Profit (Type 0) adds, loss (Type 1) takes; batch adjustment moves the old batch to the new one.
-            Book("stockprofitloss/complete", (bill, line, moves) => Change(moves, bill, line, Stock(line), Int(bill, "Type") == 1 ? -Dec(line, "Qty") : Dec(line, "Qty"), 99));
+            Book("stockprofitloss/complete", (bill, line, moves) => Change(moves, bill, line, Stock(line), Int(bill, "Type") == 1 ? -Number(line, "Qty") : Number(line, "Qty"), 99));
             Book("batchadjust/complete", (bill, line, moves) => Shift(moves, bill, line,
                 Stock(line, "BatchNo", line["OldBatchNo"], "ProduceDate", line["OldProduceDate"], "ExpireDate", line["OldExpireDate"], "SterilizationBatchNo", line["OldSterilizationBatchNo"]), Stock(line), 99));
-            Book("destruction/complete", (bill, line, moves) => Change(moves, bill, line, Stock(line), -Dec(line, "Qty"), 9));
+            Book("destruction/complete", (bill, line, moves) => Change(moves, bill, line, Stock(line), -Number(line, "Qty"), 9));
 
             // Stop and defect move qualified stock to unqualified (unaudit back); restore the other way.
             foreach (var pair in new[] { Tuple.Create("stop/audit", false), Tuple.Create("stop/unaudit", true), Tuple.Create("defect/audit", false), Tuple.Create("defect/unaudit", true), Tuple.Create("restore/complete", true) })
@@ -88,10 +88,10 @@ namespace WmsServer
                     line["PutawayLocationName"] = location["Name"];
                     line["PutawayLocationCode"] = location["Code"];
                 }
-                moves.Add(new StockMove { Bill = bill, Line = line, Stock = Stock(line), Replenish = Dec(line, "Qty") });
+                moves.Add(new StockMove { Bill = bill, Line = line, Stock = Stock(line), Replenish = Number(line, "Qty") });
                 return null;
             });
-            Book("splitorder/complete", (bill, line, moves) => Shift(moves, bill, line, Stock(line), Putaway(line), 3, Dec(line, "Qty")), Pulled);
+            Book("splitorder/complete", (bill, line, moves) => Shift(moves, bill, line, Stock(line), Putaway(line), 3, Number(line, "Qty")), Pulled);
             Book("transferorder/complete", (bill, line, moves) => Shift(moves, bill, line, Stock(line), Putaway(line), 4), Pulled);
 
             // The header of a new replenishment or transfer counts its lines' Qty.
@@ -103,7 +103,7 @@ namespace WmsServer
                     var reply = create(call);
                     if (Succeeded(reply) && ((JObject)reply)["data"] is JObject data && Store.Find(call.Resource, (string)data["Id"]) is JObject bill)
                     {
-                        var qty = LineRows(call.Resource, (string)bill["Id"]).Sum(x => Dec(x, "Qty"));
+                        var qty = LineRows(call.Resource, (string)bill["Id"]).Sum(x => Number(x, "Qty"));
                         bill["Qty"] = qty;
                         data["Qty"] = qty;
                     }
@@ -127,8 +127,8 @@ namespace WmsServer
                     return reply;
                 };
             }
-            Book("pick/complete", (bill, line, moves) => Located(line) ? Change(moves, bill, line, Stock(line), -Dec(line, "Qty"), Int(bill, "BillType"), -Dec(line, "Qty")) : null);
-            Book("pick/cancel", (bill, line, moves) => Located(line) ? Change(moves, bill, line, Stock(line), 0, 0, -Dec(line, "Qty")) : null);
+            Book("pick/complete", (bill, line, moves) => Located(line) ? Change(moves, bill, line, Stock(line), -Number(line, "Qty"), Int(bill, "BillType"), -Number(line, "Qty")) : null);
+            Book("pick/cancel", (bill, line, moves) => Located(line) ? Change(moves, bill, line, Stock(line), 0, 0, -Number(line, "Qty")) : null);
         }
 
         /// <summary>
@@ -171,11 +171,6 @@ namespace WmsServer
             return reply is JObject o && (int?)o["code"] == 0;
         }
 
-        private static decimal Dec(JObject record, string field)
-        {
-            return (decimal?)record[field] ?? 0;
-        }
-
         private static bool Located(JObject line)
         {
             return !string.IsNullOrEmpty((string)line["LocationId"]);
@@ -215,8 +210,8 @@ namespace WmsServer
         /// </summary>
         private static string Shift(List<StockMove> moves, JObject bill, JObject line, JObject from, JObject to, int billType, decimal replenish = 0)
         {
-            moves.Add(new StockMove { Bill = bill, Line = line, Stock = from, Qty = -Dec(line, "Qty"), Replenish = -replenish, BillType = billType });
-            return Change(moves, bill, line, to, Dec(line, "Qty"), billType);
+            moves.Add(new StockMove { Bill = bill, Line = line, Stock = from, Qty = -Number(line, "Qty"), Replenish = -replenish, BillType = billType });
+            return Change(moves, bill, line, to, Number(line, "Qty"), billType);
         }
 
         /// <summary>
@@ -230,7 +225,7 @@ namespace WmsServer
                 line["PullQty"] = line["Qty"];
                 line["PutawayQty"] = line["Qty"];
             }
-            bill["PullQty"] = lines.Sum(x => Dec(x, "Qty"));
+            bill["PullQty"] = lines.Sum(x => Number(x, "Qty"));
             bill["PutawayQty"] = bill["PullQty"];
         }
 
@@ -255,7 +250,7 @@ namespace WmsServer
         /// </summary>
         private static bool Fits(JObject balance, StockMove move, Dictionary<JObject, decimal[]> after)
         {
-            var now = after.TryGetValue(balance, out var known) ? known : new[] { Dec(balance, "Qty"), Dec(balance, "OccupyQty"), Dec(balance, "ReplenishQty") };
+            var now = after.TryGetValue(balance, out var known) ? known : new[] { Number(balance, "Qty"), Number(balance, "OccupyQty"), Number(balance, "ReplenishQty") };
             var next = new[] { now[0] + move.Qty, now[1] + move.Occupy, now[2] + move.Replenish };
             if (next[1] < 0 || next[2] < 0 || next[1] + next[2] > next[0])
             {
@@ -333,9 +328,9 @@ namespace WmsServer
                     Join(balance);
                     Store.Add("stockbalance", balance);
                 }
-                balance["Qty"] = Dec(balance, "Qty") + move.Qty;
-                balance["OccupyQty"] = Dec(balance, "OccupyQty") + move.Occupy;
-                balance["ReplenishQty"] = Dec(balance, "ReplenishQty") + move.Replenish;
+                balance["Qty"] = Number(balance, "Qty") + move.Qty;
+                balance["OccupyQty"] = Number(balance, "OccupyQty") + move.Occupy;
+                balance["ReplenishQty"] = Number(balance, "ReplenishQty") + move.Replenish;
                 Stamp(balance, call, "Modified");
                 if (move.Qty > 0)
                 {
@@ -376,11 +371,11 @@ namespace WmsServer
                 {
                     wanted[field] = null;
                 }
-                var need = Dec(line, "Qty");
+                var need = Number(line, "Qty");
                 var target = line;
                 foreach (var balance in Store.Rows("stockbalance").Where(x => Same(wanted, x)).OrderBy(x => Resources.Text(x["ExpireDate"])).ToList())
                 {
-                    var qty = Math.Min(need, Dec(balance, "Qty") - Dec(balance, "OccupyQty") - Dec(balance, "ReplenishQty"));
+                    var qty = Math.Min(need, Number(balance, "Qty") - Number(balance, "OccupyQty") - Number(balance, "ReplenishQty"));
                     if (qty <= 0)
                     {
                         continue;
@@ -388,7 +383,7 @@ namespace WmsServer
                     target = target ?? Store.Add("pickitem", Stock(original, "Id", Store.NewId(), "Rowno", ++rowno));
                     Copy(balance, target, "LocationId", "LocationName", "LocationCode", "WarehouseName", "WarehouseCode", "AreaName", "AreaCode", "SealType", "BatchNo", "ProduceDate", "ExpireDate", "Qualified");
                     target["Qty"] = qty;
-                    balance["OccupyQty"] = Dec(balance, "OccupyQty") + qty;
+                    balance["OccupyQty"] = Number(balance, "OccupyQty") + qty;
                     need -= qty;
                     target = null;
                 }
