@@ -180,6 +180,10 @@ namespace Elrenex.Tests.Client
             }
             App.Dispose();
             SynchronizationContext.SetSynchronizationContext(previousContext);
+            // libgdiplus frees a font's family twice now and then when the finalizer thread deletes fonts while this
+            // thread draws text, which crashes or hangs the test host; the fonts of the closed forms go here instead.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
     }
 }
