@@ -87,6 +87,8 @@ namespace WmsServer
                 var orders = new HashSet<string>();
                 foreach (var line in lines)
                 {
+                    // Each line takes its ware's flags, as CheckView reads them from the receipt line.
+                    Copy(Store.Find("ware", (string)line["WareId"]) ?? new JObject(), line, "DoubleCheck", "IsScan", "IsCold");
                     var source = Store.Find("inorderitem", (string)line["SourceItemId"]);
                     if (source != null)
                     {

@@ -1,5 +1,10 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using Elrenex.Wms.Client.Views;
+using Elrenex.Wms.Web.Reqeust;
 using Elrenex.Wms.Web.Domain;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -29,6 +34,34 @@ namespace Elrenex.Tests.Client.Inbound
             Assert.Equal(8m, (decimal)Server.Server.Store.Rows("checkitem").Single(x => (string)x["BillId"] == id)["CheckQty"]);
             var putaway = Server.Server.Store.Rows("entryorder").Single(x => (string)x["SourceId"] == id);
             Assert.Equal(("EC01", 8m), ((string)putaway["SourceCode"], (decimal)putaway["Qty"]));
+        }
+
+        /// <summary>
+        /// The receipt line of a 双人复核 ware carries it, so its check in 验收登记 waits here for the second check.
+        /// </summary>
+        [Fact]
+        public void ListsTheCheckOfADoubleCheckedWare()
+        {
+            var ware = Server.Server.Store.Add("ware", JObject.FromObject(new { Code = "SP002", Name = "头孢", DoubleCheck = true }));
+            var line = new ReceiptItem { WareId = (string)ware["Id"], WareName = "头孢", BatchNo = "B1", ProduceDate = "2025-01-01", ExpireDate = "2030-01-01", Qty = 10, PackageQty = 10, PCS = 1 };
+            Wait(Client.ExecuteAsync(new CreateReceiptRequest { Items = new List<ReceiptItem> { line } }));
+            var view = Show(new CheckView());
+            Answer(form =>
+            {
+                Pump(() => Get<GridView>(form, "gvItems").RowCount == 1);
+                Click(Get<SimpleButton>(form, "btnOK"));
+            });
+            Click(Get<SimpleButton>(view, "btrRef"));
+            var items = Get<BindingSource>(view, "bsItems");
+            Pump(() => items.DataSource is IList<CheckItem> list && list.Count == 1);
+            Click(Get<SimpleButton>(view, "btnDefault"));
+            Click(Get<SimpleButton>(view, "btnSaveAndNew"));
+            Pump(() => ((IList<CheckItem>)items.DataSource).Count == 0);
+
+            var receipt = (string)Server.Server.Store.Get("receipt").Single()["Id"];
+            var check = Server.Server.Store.Get("check").Single(x => (string)x["SourceId"] == receipt);
+            Open(new CheckView2(), (string)check["Code"], 1, 1);
+            Assert.True(((CheckItem)Items.GetRow(0)).DoubleCheck);
         }
 
         [Fact]
