@@ -44,7 +44,7 @@ namespace WmsServer
                 var rows = new List<JObject>();
                 foreach (var balance in Filter(Store.Rows("stockbalance"), call).Where(x => ((decimal?)x["Qty"] ?? 0) > 0))
                 {
-                    var days = (int?)balance["NearExpiryDays"] ?? (int?)Store.Find("nearexpiry", (string)balance["NearExpiryId"])?["Days"];
+                    var days = NearExpiryDays(balance);
                     var expire = Date(Resources.Text(balance["ExpireDate"]));
                     if (days != null && expire != null && expire.Value.Date <= DateTime.Today.AddDays(days.Value))
                     {
@@ -152,6 +152,14 @@ namespace WmsServer
                 var errors = ids.Select(x => upload(call, x)).Where(x => x != null).ToList();
                 return errors.Count == 0 ? Ok() : Fail(400, string.Join("；", errors));
             };
+        }
+
+        /// <summary>
+        /// A balance's near-expiry days: its NearExpiryDays, else those of its nearexpiry record.
+        /// </summary>
+        private int? NearExpiryDays(JObject balance)
+        {
+            return (int?)balance["NearExpiryDays"] ?? (int?)Store.Find("nearexpiry", (string)balance["NearExpiryId"])?["Days"];
         }
 
         private IEnumerable<JObject> Movements(JObject balance)

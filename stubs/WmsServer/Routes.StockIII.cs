@@ -130,7 +130,7 @@ namespace WmsServer
             // Stock due for maintenance: each balance with stock whose ware has a maintenance rule
             // (Days); its next time is the last completed plan's MaintainTime (else its last entry,
             // else its creation) plus Days, due by end (default today) and from start; stock already
-            // in an open plan (0) is left out. nearExpiry keeps the stock within its NearExpiryDays.
+            // in an open plan (0) is left out. nearExpiry keeps the stock within its near-expiry days.
             Routes["stockmaintain/all"] = call =>
             {
                 var today = DateTime.Today;
@@ -159,7 +159,7 @@ namespace WmsServer
                     var expire = Date(Resources.Text(balance["ExpireDate"]));
                     var expireDays = expire == null ? (int?)null : (int)(expire.Value.Date - today).TotalDays;
                     if (next.Date > end.Date || (start != null && next.Date < start.Value.Date)
-                        || (nearExpiry && !(expireDays <= (int?)balance["NearExpiryDays"])))
+                        || (nearExpiry && !(expireDays <= NearExpiryDays(balance))))
                     {
                         continue;
                     }
