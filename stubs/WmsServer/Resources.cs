@@ -218,19 +218,20 @@ namespace WmsServer
         }
 
         /// <summary>
-        /// For each XxxId naming a record of resource xxx, fills XxxName and XxxCode when absent,
-        /// or takes them anew when an update changed the XxxId (before is the record before it).
+        /// For each XxxId naming a record of resource xxx (or a user, as ClientId, ConsigneeId and
+        /// Assigner do), fills XxxName and XxxCode when absent, or takes them anew when an update
+        /// changed the XxxId (before is the record before it).
         /// </summary>
         private void Join(JObject record, JObject before = null)
         {
             foreach (var property in record.Properties().ToList())
             {
-                if (property.Name.Length <= 2 || !property.Name.EndsWith("Id") || property.Value.Type != JTokenType.String)
+                if (property.Name.Length <= 2 || !(property.Name.EndsWith("Id") || property.Name == "Assigner") || property.Value.Type != JTokenType.String)
                 {
                     continue;
                 }
-                var prefix = property.Name.Substring(0, property.Name.Length - 2);
-                var target = Store.Find(prefix.ToLowerInvariant(), (string)property.Value);
+                var prefix = property.Name == "Assigner" ? property.Name : property.Name.Substring(0, property.Name.Length - 2);
+                var target = Store.Find(prefix.ToLowerInvariant(), (string)property.Value) ?? Store.Find("user", (string)property.Value);
                 if (target == null)
                 {
                     continue;
