@@ -1,7 +1,8 @@
 // The warehouse server stand-in's outbound routes: pick orders from out orders, waves, picking,
 // out-checks and transport bills, each computed from the Store.
 //
-// States: outorder 0 new, 1 in a wave, 2 picking, 3 picked, 4 checked; pick 0 to pick, 1 picking,
+// States: outorder 0 new, 1 in a wave, 2 picking (or failed to match: Failed, no picks, until
+// renewed), 3 picked, 4 checked; pick 0 to pick, 1 picking,
 // 2 picked, 3 checked, 9 cancelled (Type 1 whole pieces, 2 part pieces); outcheck 0, 9 cancelled
 // (its picks and order picked again); transportbill 0, 2 confirmed (generic confirm), 9 cancelled.
 // A cancelled pick's or check's lines are not offered to later steps.
@@ -368,7 +369,16 @@ namespace WmsServer
             }
             foreach (var order in orders)
             {
-                foreach (var group in Split(order).ToList().GroupBy(x => (int)x["Type"]))
+                var groups = Split(order).ToList().GroupBy(x => (int)x["Type"]).ToList();
+                var shortage = Shortage(groups.SelectMany(x => x));
+                if (shortage != null)
+                {
+                    order["Failed"] = true;
+                    order["FailedReason"] = "库存不足：" + shortage;
+                    order["State"] = 2;
+                    continue;
+                }
+                foreach (var group in groups)
                 {
                     var items = new JArray(group.Select(x =>
                     {
@@ -399,10 +409,12 @@ namespace WmsServer
                     {
                         line["BillCode"] = pick["Code"];
                     }
+                    Allocate(pick);
                 }
                 order["State"] = 2;
             }
-            return Ok();
+            var failed = orders.Where(x => (bool?)x["Failed"] == true).ToList();
+            return failed.Count == orders.Count ? Fail(400, string.Join("；", failed.Select(x => (string)x["FailedReason"]).Distinct())) : Ok();
         }
 
         private JObject Assign(Call call, List<string> ids, JObject user)

@@ -111,22 +111,8 @@ namespace WmsServer
                 };
             }
 
-            // Picks: generating them occupies stock for their lines; completing them takes the goods out
-            // (and frees what they occupied); cancelling them frees it.
-            foreach (var route in new[] { "pick/generate", "policy/pick/generate" })
-            {
-                var generate = Route(route);
-                Routes[route] = call =>
-                {
-                    var before = new HashSet<string>(Store.Rows("pick").Select(x => (string)x["Id"]));
-                    var reply = generate(call);
-                    foreach (var pick in Succeeded(reply) ? Store.Rows("pick").Where(x => !before.Contains((string)x["Id"])).ToList() : new List<JObject>())
-                    {
-                        Allocate(pick);
-                    }
-                    return reply;
-                };
-            }
+            // Picks: generating them occupies stock for their lines (Allocate, from Generate); completing
+            // them takes the goods out (and frees what they occupied); cancelling them frees it.
             Book("pick/complete", (bill, line, moves) => Located(line) ? Change(moves, bill, line, Stock(line), -Number(line, "Qty"), Int(bill, "BillType"), -Number(line, "Qty")) : null);
             Book("pick/cancel", (bill, line, moves) => Located(line) ? Change(moves, bill, line, Stock(line), 0, 0, -Number(line, "Qty")) : null);
         }
@@ -355,10 +341,53 @@ namespace WmsServer
         }
 
         /// <summary>
-        /// Gives each line of a new pick that names a ware its stock: the balances of its owner, ware,
-        /// batch and dates (those it names) in qualified stock, the earliest expiry first, each as far as
-        /// it is free. A line served by several balances is split; what none can serve stays a line
-        /// without a location, occupying nothing.
+        /// The balances that may serve a pick line that names a ware: those of its owner, ware, batch and
+        /// dates (those it names) in qualified stock, the earliest expiry first.
+        /// </summary>
+        private List<JObject> Serving(JObject line)
+        {
+            var wanted = Stock(line, "LocationId", null, "Qualified", (bool?)line["Qualified"] ?? true);
+            foreach (var field in new[] { "OwnerId", "BatchNo", "ProduceDate", "ExpireDate" }.Where(x => string.IsNullOrEmpty((string)wanted[x])))
+            {
+                wanted[field] = null;
+            }
+            return Store.Rows("stockbalance").Where(x => Same(wanted, x)).OrderBy(x => Resources.Text(x["ExpireDate"])).ToList();
+        }
+
+        private static decimal Free(JObject balance)
+        {
+            return Number(balance, "Qty") - Number(balance, "OccupyQty") - Number(balance, "ReplenishQty");
+        }
+
+        /// <summary>
+        /// The ware of the first pick line that the free stock can't serve in full when the lines are served
+        /// in their order as Allocate serves them, or null when it serves them all.
+        /// </summary>
+        private string Shortage(IEnumerable<JObject> lines)
+        {
+            var taken = new Dictionary<JObject, decimal>();
+            foreach (var line in lines.Where(x => !string.IsNullOrEmpty((string)x["WareId"])))
+            {
+                var need = Number(line, "Qty");
+                foreach (var balance in Serving(line))
+                {
+                    taken.TryGetValue(balance, out var used);
+                    var qty = Math.Max(0, Math.Min(need, Free(balance) - used));
+                    taken[balance] = used + qty;
+                    need -= qty;
+                }
+                if (need > 0)
+                {
+                    return (string)line["WareName"];
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Gives each line of a new pick that names a ware its stock from the balances that may serve it
+        /// (Serving), each as far as it is free. A line served by several balances is split; what none can
+        /// serve stays a line without a location, occupying nothing.
         /// </summary>
         private void Allocate(JObject pick)
         {
@@ -366,16 +395,11 @@ namespace WmsServer
             foreach (var line in LineRows("pick", (string)pick["Id"]).Where(x => !string.IsNullOrEmpty((string)x["WareId"]) && !Located(x)).ToList())
             {
                 var original = (JObject)line.DeepClone();
-                var wanted = Stock(line, "LocationId", null, "Qualified", (bool?)line["Qualified"] ?? true);
-                foreach (var field in new[] { "OwnerId", "BatchNo", "ProduceDate", "ExpireDate" }.Where(x => string.IsNullOrEmpty((string)wanted[x])))
-                {
-                    wanted[field] = null;
-                }
                 var need = Number(line, "Qty");
                 var target = line;
-                foreach (var balance in Store.Rows("stockbalance").Where(x => Same(wanted, x)).OrderBy(x => Resources.Text(x["ExpireDate"])).ToList())
+                foreach (var balance in Serving(line))
                 {
-                    var qty = Math.Min(need, Number(balance, "Qty") - Number(balance, "OccupyQty") - Number(balance, "ReplenishQty"));
+                    var qty = Math.Min(need, Free(balance));
                     if (qty <= 0)
                     {
                         continue;

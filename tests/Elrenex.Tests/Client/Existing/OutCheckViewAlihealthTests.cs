@@ -22,6 +22,10 @@ namespace Elrenex.Tests.Client.Existing
         public void ScanPickedOrderThenConfirm()
         {
             var store = Server.Server.Store;
+            store.Add("stockbalance", JObject.FromObject(new
+            {
+                WareId = "W1", ApprovalNumber = "国药准字H2", BatchNo = "B3", ProduceDate = "2025-03-01", ExpireDate = "2028-02-29", LocationId = "511", Qualified = true, Qty = 10m,
+            }));
             var order = store.Add("outorder", JObject.FromObject(new { Code = "XS-001", State = 0 }));
             store.Add("outorderitem", JObject.FromObject(new
             {

@@ -9,6 +9,7 @@ namespace Elrenex.Tests.Client.Outbound
     /// <summary>
     /// Outbound records start empty for each test; an out order is entered with two lines:
     /// 25 of ware A in packages of 10 (two whole packages and 5 pieces) and 6 of ware B in packages of 12.
+    /// The stock is 100 of each, their batches at location 511.
     /// </summary>
     public abstract class OutboundTest : ClientTest
     {
@@ -16,10 +17,12 @@ namespace Elrenex.Tests.Client.Outbound
         {
             lock (Store.SyncRoot)
             {
-                foreach (var resource in new[] { "outorder", "outorderitem", "pick", "pickitem", "waveorder", "outcheck", "outcheckitem", "transportbill", "transportbillitem", "printtag", "printtagitem", "policy/pick", "container", "shipper" })
+                foreach (var resource in new[] { "outorder", "outorderitem", "pick", "pickitem", "waveorder", "outcheck", "outcheckitem", "transportbill", "transportbillitem", "printtag", "printtagitem", "policy/pick", "container", "shipper", "stockbalance" })
                 {
                     Store.Get(resource).Clear();
                 }
+                Store.Add("stockbalance", JObject.FromObject(new { WareId = "A", BatchNo = "B1", LocationId = "511", Qualified = true, Qty = 100m }));
+                Store.Add("stockbalance", JObject.FromObject(new { WareId = "B", BatchNo = "B2", LocationId = "511", Qualified = true, Qty = 100m }));
             }
         }
 

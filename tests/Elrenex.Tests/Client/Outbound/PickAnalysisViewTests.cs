@@ -61,6 +61,32 @@ namespace Elrenex.Tests.Client.Outbound
             Assert.Equal(new[] { 20m, 11m }, Picks(order).Select(x => (decimal)x["Qty"]));
         }
 
+        /// <summary>
+        /// An order beyond the stock gets no pick and fails; 出库单据's 重新匹配 offers it again.
+        /// </summary>
+        [Fact]
+        public void RenewsAnOrderThatFailedForWantOfStock()
+        {
+            var order = Order("SO1");
+            Store.Rows("stockbalance").First(x => (string)x["WareId"] == "A")["Qty"] = 10m;
+            var (view, grid, _) = Open(1);
+            grid.SelectRow(0);
+            Confirm(view, "按单拣货");
+            Pump(() => Dialogs.Count == 2);
+            Assert.Contains("库存不足：阿莫西林", Dialogs.Last());
+            Assert.Empty(Picks(order));
+            Assert.Equal(0m, Stock("A", "511").OccupyQty);
+            Click(Button(view, "查询"));
+            Pump(() => grid.RowCount == 0);
+
+            var orders = Show(new SalOrdersView());
+            Pump(() => Get<GridView>(orders, "gvBills").RowCount == 1);
+            Confirm(orders, "重新匹配");
+            Pump(() => (bool)order["Failed"] == false);
+            Click(Button(view, "查询"));
+            Pump(() => grid.RowCount == 1);
+        }
+
         [Fact]
         public void GeneratesPickOrdersByPolicy()
         {

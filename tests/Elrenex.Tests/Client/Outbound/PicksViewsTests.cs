@@ -26,12 +26,10 @@ namespace Elrenex.Tests.Client.Outbound
         }
 
         /// <summary>
-        /// 100 of ware A, batch B1, is the only stock: the order's 25 of it occupy it when its picks are made.
+        /// 100 of ware A, batch B1, is its stock: the order's 25 of it occupy it when its picks are made.
         /// </summary>
         private JObject Stocked()
         {
-            Store.Get("stockbalance").Clear();
-            Store.Add("stockbalance", JObject.FromObject(new { WareId = "A", BatchNo = "B1", LocationId = "511", Qualified = true, Qty = 100m }));
             var order = Picked("SO1", false);
             Assert.Equal(25m, Stock("A", "511").OccupyQty);
             return order;
