@@ -387,7 +387,8 @@ namespace WmsServer
         /// <summary>
         /// Gives each line of a new pick that names a ware its stock from the balances that may serve it
         /// (Serving), each as far as it is free. A line served by several balances is split; what none can
-        /// serve stays a line without a location, occupying nothing.
+        /// serve stays a line without a location, occupying nothing. The ware fields that the line leaves
+        /// empty are taken from the balance.
         /// </summary>
         private void Allocate(JObject pick)
         {
@@ -406,6 +407,8 @@ namespace WmsServer
                     }
                     target = target ?? Store.Add("pickitem", Stock(original, "Id", Store.NewId(), "Rowno", ++rowno));
                     Copy(balance, target, "LocationId", "LocationName", "LocationCode", "WarehouseName", "WarehouseCode", "AreaName", "AreaCode", "SealType", "BatchNo", "ProduceDate", "ExpireDate", "Qualified");
+                    Copy(balance, target, new[] { "WareName", "WareCode", "WareSpec", "WareClass", "Dosageform", "ApprovalNumber", "Manufacturer", "Provenance", "PackageQty", "PackageUnit", "Storage",
+                        "SterilizationBatchNo", "UnitId", "UnitName", "IsScan", "IsCold", "LicenceHolder", "ProductionLicense" }.Where(x => Empty(target[x])).ToArray());
                     target["Qty"] = qty;
                     balance["OccupyQty"] = Number(balance, "OccupyQty") + qty;
                     need -= qty;

@@ -17,9 +17,12 @@ namespace Elrenex.Tests.Client.Existing
 
         /// <summary>
         /// The order's lines are those of its picks picked through the program, not of a cancelled one.
+        /// An order line without 批准文号 takes its stock's, so the code is recognised all the same.
         /// </summary>
-        [Fact]
-        public void ScanPickedOrderThenConfirm()
+        [Theory]
+        [InlineData("国药准字H2")]
+        [InlineData(null)]
+        public void ScanPickedOrderThenConfirm(string approvalNumber)
         {
             var store = Server.Server.Store;
             store.Add("stockbalance", JObject.FromObject(new
@@ -29,7 +32,7 @@ namespace Elrenex.Tests.Client.Existing
             var order = store.Add("outorder", JObject.FromObject(new { Code = "XS-001", State = 0 }));
             store.Add("outorderitem", JObject.FromObject(new
             {
-                BillId = (string)order["Id"], WareId = "W1", WareName = "复方甘草片", ApprovalNumber = "国药准字H2",
+                BillId = (string)order["Id"], WareId = "W1", WareName = "复方甘草片", ApprovalNumber = approvalNumber,
                 BatchNo = "B3", ProduceDate = "2025-03-01", ExpireDate = "2028-02-29", Qty = 10, PackageQty = 10,
             }));
             Wait(Client.ExecuteAsync(new GeneratePickOrderRequest { Ids = { (string)order["Id"] } }));
