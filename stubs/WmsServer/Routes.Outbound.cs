@@ -1,8 +1,8 @@
 // The warehouse server stand-in's outbound routes: pick orders from out orders, waves, picking,
 // out-checks and transport bills, each computed from the Store.
 //
-// States: outorder 0 new, 1 in a wave, 2 picking (or failed to match: Failed, no picks, until
-// renewed), 3 picked, 4 checked; pick 0 to pick, 1 picking,
+// States: outorder 0 new, 1 in a wave, 2 picking, 3 picked, 4 checked (Failed to match: no picks
+// until renewed); pick 0 to pick, 1 picking,
 // 2 picked, 3 checked, 9 cancelled (Type 1 whole pieces, 2 part pieces); outcheck 0, 9 cancelled
 // (its picks and order picked again); transportbill 0, 2 confirmed (generic confirm), 9 cancelled.
 // A cancelled pick's or check's lines are not offered to later steps.
@@ -27,7 +27,7 @@ namespace WmsServer
                 {
                     return Fail(404, "拣货策略不存在");
                 }
-                var orders = Store.Rows("outorder").Where(x => Int(x, "State") <= 1);
+                var orders = Store.Rows("outorder").Where(x => Int(x, "State") <= 1 && (bool?)x["Failed"] != true);
                 var count = (int?)policy["OrderQty"];
                 return Generate(call, (count > 0 ? orders.Take(count.Value) : orders).Select(x => (string)x["Id"]).ToList());
             };
@@ -375,7 +375,6 @@ namespace WmsServer
                 {
                     order["Failed"] = true;
                     order["FailedReason"] = "库存不足：" + shortage;
-                    order["State"] = 2;
                     continue;
                 }
                 foreach (var group in groups)

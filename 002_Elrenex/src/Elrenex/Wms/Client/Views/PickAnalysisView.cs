@@ -54,7 +54,7 @@ namespace Elrenex.Wms.Client.Views
 
         protected override async Task<WebPageResponse<OutOrder>> SearchAsync(IWebClient client, string keyword, int pageIndex, int pageSize)
         {
-            var request = new SearchOutOrderRequest { Code = keyword, PageIndex = pageIndex, PageSize = pageSize };
+            var request = new SearchOutOrderRequest { Code = keyword, Failed = false, PageIndex = pageIndex, PageSize = pageSize };
             request.States.Add(0);
             request.States.Add(1);
             return await client.ExecuteAsync(request);
