@@ -67,6 +67,8 @@ namespace Elrenex.Wms.Web.Reqeust
 
                 this.Add("storageId", this.StorageId);
 
+                this.Add("positionId", this.PositionId);
+
                 this.Add("dosageformId", this.DosageformId);
 
                 this.Add("abcLimit", this.AbcLimit);

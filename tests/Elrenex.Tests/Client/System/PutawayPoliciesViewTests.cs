@@ -18,6 +18,7 @@ namespace Elrenex.Tests.Client.SystemViews
         [Fact]
         public void AddWithALocationThenEditKeepsItThenDelete()
         {
+            Server.Server.Store.Add("position", JObject.FromObject(new { Code = "P01", Name = "冷藏柜" }));
             var view = Show(new PutawayPoliciesView());
             var grid = Get<GridView>(view, "gvItems");
             Idle();
@@ -27,6 +28,7 @@ namespace Elrenex.Tests.Client.SystemViews
                 Pump(() => Get<SimpleButton>(form, "btnSave").Enabled);
                 Get<TextEdit>(form, "txtName").Text = "A区常温";
                 Pick(Get<LookUpEdit>(form, "leArea"), 0);
+                Pick(Get<LookUpEdit>(form, "lePosition"), 0);
                 var locations = Get<CheckedListBox>(form, "clbLocations");
                 Pump(() => locations.Items.Count == 1);
                 locations.SetItemChecked(0, true);
@@ -35,6 +37,7 @@ namespace Elrenex.Tests.Client.SystemViews
             Click(Get<SimpleButton>(view, "btnAdd"));
             Pump(() => grid.RowCount == 1 && grid.GetRow(0) is PutawayPolicy);
             Assert.Equal("A区", ((PutawayPolicy)grid.GetRow(0)).AreaName);
+            Assert.Equal("冷藏柜", ((PutawayPolicy)grid.GetRow(0)).PositionName);
             var policy = Server.Server.Store.Get("policy/putaway").Single();
             Assert.Equal("511", (string)Server.Server.Store.Get("policy/putawayitem").Single(x => (string)x["BillId"] == (string)policy["Id"])["LocationId"]);
 
