@@ -102,6 +102,7 @@ namespace Elrenex.Wms.Client.Views
             beFind.Properties.NullValuePrompt = "搜索编码/名称/助记码";
             beFind.Size = new System.Drawing.Size(137, 26);
             beFind.TabIndex = 8;
+            beFind.ButtonClick += beFind_ButtonClick;
             beFind.KeyUp += beFind_KeyUp;
             // 
             // barManager
