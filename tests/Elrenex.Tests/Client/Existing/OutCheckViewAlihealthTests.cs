@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Elrenex.Wms.Client.Views;
 using Elrenex.Wms.Web.Reqeust;
@@ -16,13 +17,12 @@ namespace Elrenex.Tests.Client.Existing
         }
 
         /// <summary>
-        /// The order's lines are those of its picks picked through the program, not of a cancelled one.
+        /// An order of 10 picked through the program; the pick's line.
         /// </summary>
-        [Fact]
-        public void ScanPickedOrderThenConfirm()
+        private JObject Picked(string code)
         {
             var store = Server.Server.Store;
-            var order = store.Add("outorder", JObject.FromObject(new { Code = "XS-001", State = 0 }));
+            var order = store.Add("outorder", JObject.FromObject(new { Code = code, State = 0 }));
             store.Add("outorderitem", JObject.FromObject(new
             {
                 BillId = (string)order["Id"], WareId = "W1", WareName = "复方甘草片", ApprovalNumber = "国药准字H2",
@@ -32,7 +32,32 @@ namespace Elrenex.Tests.Client.Existing
             var complete = new CompletePickOrderRequest();
             complete.Ids.Add((string)store.Rows("pick").Single(x => (string)x["SourceId"] == (string)order["Id"])["Id"]);
             Wait(Client.ExecuteAsync(complete));
-            var line = store.Rows("pickitem").Single(x => (string)x["SourceId"] == (string)order["Id"]);
+            return store.Rows("pickitem").Single(x => (string)x["SourceId"] == (string)order["Id"]);
+        }
+
+        /// <summary>
+        /// The view with the order of the code entered, its lines loaded.
+        /// </summary>
+        private GridView Open(string code, out OutCheckViewAlihealth view)
+        {
+            view = Show(new OutCheckViewAlihealth());
+            var edit = Get<GridLookUpEdit>(view, "gueCode");
+            edit.Text = code;
+            Call(edit, "OnEditorKeyDown", new KeyEventArgs(Keys.Enter));
+            var grid = Get<GridView>(view, "gvItems");
+            Pump(() => grid.RowCount == 1);
+            return grid;
+        }
+
+        /// <summary>
+        /// The order's lines are those of its picks picked through the program, not of a cancelled one.
+        /// </summary>
+        [Fact]
+        public void ScanPickedOrderThenConfirm()
+        {
+            var store = Server.Server.Store;
+            var line = Picked("XS-001");
+            var order = store.Find("outorder", (string)line["SourceId"]);
             var cancelled = store.Add("pick", JObject.FromObject(new { SourceId = (string)order["Id"], Type = 2, State = 9 }));
             store.Add("pickitem", JObject.FromObject(new { BillId = (string)cancelled["Id"], SourceId = (string)order["Id"], WareId = "W1", Qty = 6, PickQty = 6 }));
             Server.Server.Store.Add("alihealthcode", JObject.FromObject(new
@@ -40,13 +65,7 @@ namespace Elrenex.Tests.Client.Existing
                 Code = "82000000000000000002", ApprovalLicenceNo = "国药准字H2", PackageQty = 10, BatchNo = "B3",
                 ProduceDate = "2025-03-01", ExpireDate = "2028-02-29",
             }));
-            var view = Show(new OutCheckViewAlihealth());
-
-            var code = Get<GridLookUpEdit>(view, "gueCode");
-            code.Text = "XS-001";
-            Call(code, "OnEditorKeyDown", new KeyEventArgs(Keys.Enter));
-            var grid = Get<GridView>(view, "gvItems");
-            Pump(() => grid.RowCount == 1);
+            var grid = Open("XS-001", out var view);
 
             Answer(DialogResult.OK);
             Get<TextEdit>(view, "txtScanCode").Text = "82000000000000000002";
@@ -56,6 +75,21 @@ namespace Elrenex.Tests.Client.Existing
             Assert.Equal(10m, (decimal)saved["Qty"]);
             Assert.Equal(1, (int)saved["Quality"]);
             Assert.Equal("82000000000000000002", (string)saved["Codes"][0]["Code"]);
+        }
+
+        [Fact]
+        public void CheckQtyOtherThanPickedIsRefused()
+        {
+            Picked("XS-002");
+            var grid = Open("XS-002", out var view);
+            grid.FocusedColumn = Get<GridColumn>(view, "gridColumn44");
+            grid.ShowEditor();
+            grid.ActiveEditor.EditValue = "5";
+            Answer(DialogResult.Yes);
+            Call(grid.ActiveEditor, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+            Pump(() => grid.ActiveEditor == null);
+            Assert.Contains("复核数量必须等于销售数量，是否放弃录入？", Dialogs.Last());
+            Assert.Equal(0m, grid.GetRowCellValue(0, grid.FocusedColumn));
         }
     }
 }

@@ -302,6 +302,7 @@ namespace Elrenex.Wms.Client.Views
             this.gvItems.OptionsView.ShowGroupPanel = false;
             this.gvItems.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.GridViewItemScanColor);
             this.gvItems.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gvItems_KeyDown);
+            this.gvItems.ValidatingEditor += new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(this.gvItems_ValidatingEditor);
             this.gvItems.InvalidValueException += new DevExpress.XtraEditors.Controls.InvalidValueExceptionEventHandler(this.gvItems_InvalidValueException);
             // 
             // gridColumn14
