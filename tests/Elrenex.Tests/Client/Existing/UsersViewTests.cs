@@ -1,4 +1,7 @@
+using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
@@ -76,6 +79,53 @@ namespace Elrenex.Tests.Client.Existing
             Assert.True(ticked);
             Assert.Equal("王五一", (string)stored["Name"]);
             Assert.Equal(new[] { "354" }, stored["Roles"].ToObject<string[]>());
+        }
+
+        /// <summary>
+        /// The roles come after the dialog is drawn, as from a server farther than this one; each ticked role's box
+        /// is drawn as the first one's.
+        /// </summary>
+        [Fact]
+        public void EditDrawsEveryRoleOfTheUserTicked()
+        {
+            var role = Server.Server.Store.Add("role", JObject.FromObject(new { Code = "keeper", Name = "仓管员" }));
+            var view = ShowWithUser("sunqi", "孙七");
+            Server.Server.Store.Get("user").Single(u => (string)u["Username"] == "sunqi")["Roles"] = new JArray("354", (string)role["Id"]);
+            var drawn = new ManualResetEventSlim();
+            var route = Server.Server.Routes["user/roles"];
+            Server.Server.Routes["user/roles"] = call => drawn.Wait(20000) ? route(call) : null;
+            var boxes = new List<string>();
+            var ticked = 0;
+            Answer(form =>
+            {
+                Idle();
+                drawn.Set();
+                Pump(() => Get<SimpleButton>(form, "btnSave").Enabled);
+                Idle();
+                var roles = Get<CheckedListBox>(form, "clbRoles");
+                ticked = roles.CheckedItems.Count;
+                using (var box = new Bitmap(roles.ItemHeight, roles.ItemHeight))
+                using (var graphics = Graphics.FromImage(box))
+                {
+                    for (var i = 0; i < roles.Items.Count; i++)
+                    {
+                        graphics.CopyFromScreen(roles.PointToScreen(roles.GetItemRectangle(i).Location), Point.Empty, box.Size);
+                        boxes.Add(string.Join(",", Enumerable.Range(0, box.Width * box.Height).Select(p => box.GetPixel(p % box.Width, p / box.Width).ToArgb())));
+                    }
+                }
+                form.Close();
+            });
+            try
+            {
+                Click(Get<SimpleButton>(view, "btnView"));
+                Pump(() => boxes.Count == 2);
+            }
+            finally
+            {
+                Server.Server.Routes["user/roles"] = route;
+            }
+            Assert.Equal(2, ticked);
+            Assert.Equal(boxes[0], boxes[1]);
         }
 
         [Fact]

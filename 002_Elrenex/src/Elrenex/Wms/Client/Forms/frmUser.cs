@@ -83,6 +83,8 @@ namespace Elrenex.Wms.Client.Forms
             {
                 clbRoles.Items.Add(role, userRoles.Contains(role.Id));
             }
+            // Mono's CheckedListBox draws an added item before it keeps the item's tick: draw the list again.
+            clbRoles.Invalidate();
             btnSave.Enabled = true;
         }
 
