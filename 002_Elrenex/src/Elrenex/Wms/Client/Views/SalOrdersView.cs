@@ -15,7 +15,12 @@ namespace Elrenex.Wms.Client.Views
         public SalOrdersView()
         {
             SearchAuthority("ord.out.search");
-            AddButton("取消(&C)", () => Act("取消", x => x.State == 0 || x.State == 1, "请选择待审核或已审核的单据！", async (client, x) => await client.ExecuteAsync(new OutOrderCancelRequest { Id = x.Id })), "ord.out.cancel");
+            States[0] = "待配货";
+            States[1] = "已组波";
+            States[2] = "拣货中";
+            States[3] = "已拣货";
+            States[4] = "已复核";
+            AddButton("取消(&C)", () => Act("取消", x => x.State == 0 || x.State == 1, "请选择待配货或已组波的单据！", async (client, x) => await client.ExecuteAsync(new OutOrderCancelRequest { Id = x.Id })), "ord.out.cancel");
             AddButton("重新匹配(&R)", () => Act("重新匹配", x => x.Failed, "请选择匹配失败的单据！", async (client, x) => await client.ExecuteAsync(new OutOrderRenewRequest { Id = x.Id })), "ord.out.reset");
             AddButton("删除(&D)", () => DeleteSelected(async (client, ids) => await client.ExecuteAsync(new BatchDeleteOutOrderRequest { Ids = ids })));
             AddButton("导出(&X)", () => Export("出库单据.csv", new ExportSalOrdersRequest { Start = Start, End = End, CustomerId = CustomerId, Code = Code }));
