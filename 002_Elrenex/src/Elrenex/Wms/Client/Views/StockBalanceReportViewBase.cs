@@ -24,8 +24,10 @@ namespace Elrenex.Wms.Client.Views
             AddColumn("批号", "BatchNo");
             AddColumn("生产日期", "ProduceDate", 90);
             AddColumn("有效期", "ExpireDate", 90);
+            AddColumn("合格", "Qualified", 50);
             AddColumn("数量", "Qty", 80);
             AddColumn("占用数量", "OccupyQty", 80);
+            AddColumn("补货数量", "ReplenishQty", 80);
             AddColumn("单位", "UnitName", 60);
             AddColumn("货位", "LocationCode");
             AddColumn("货主", "OwnerName");
