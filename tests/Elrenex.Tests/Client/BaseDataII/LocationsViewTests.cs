@@ -54,6 +54,7 @@ namespace Elrenex.Tests.Client.BaseDataII
             Click(Get<SimpleButton>(view, "btnBatchAdd"));
             Grid(view, count + 4);
             Assert.Equal(areaId, (string)Stored("location", area["Code"] + "-02-01-02")["AreaId"]);
+            Assert.Equal(area["Code"] + "-02-01-02", (string)Stored("location", area["Code"] + "-02-01-02")["Name"]);
         }
 
         [Fact]

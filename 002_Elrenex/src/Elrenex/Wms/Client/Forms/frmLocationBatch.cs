@@ -36,11 +36,13 @@ namespace Elrenex.Wms.Client.Forms
                 {
                     for (var tier = range.TierFrom; tier <= range.TierTo; tier++)
                     {
+                        var code = string.Format("{0}-{1:D2}-{2:D2}-{3:D2}", area?.Code, row, column, tier);
                         request.Locations.Add(new Location
                         {
                             WarehouseId = range.WarehouseId,
                             AreaId = range.AreaId,
-                            Code = string.Format("{0}-{1:D2}-{2:D2}-{3:D2}", area?.Code, row, column, tier),
+                            Code = code,
+                            Name = code,
                             Row = row,
                             Column = column,
                             Tier = tier
