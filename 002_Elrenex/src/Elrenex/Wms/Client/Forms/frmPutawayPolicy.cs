@@ -86,6 +86,8 @@ namespace Elrenex.Wms.Client.Forms
             {
                 clbLocations.Items.Add(location, checkedLocations.Contains(location.Id));
             }
+            // Mono's CheckedListBox draws an added item before it keeps the item's tick: draw the list again.
+            clbLocations.Invalidate();
         }
 
         private async void btnSave_Click(object sender, EventArgs e)
