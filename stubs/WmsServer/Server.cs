@@ -101,7 +101,7 @@ namespace WmsServer
                 lock (Store.SyncRoot)
                 {
                     reply = Dispatch(call);
-                    if (dataFile != null && call.Method == "POST" && !(reply is JObject o && (int)o["code"] != 0))
+                    if (dataFile != null && call.Method == "POST")
                     {
                         Store.Save(dataFile);
                     }
