@@ -367,6 +367,7 @@ namespace WmsServer
             {
                 return Fail(400, "只能为待配货或已组波的出库单生成拣货单");
             }
+            var failed = new List<JObject>();
             foreach (var order in orders)
             {
                 var groups = Split(order).ToList().GroupBy(x => (int)x["Type"]).ToList();
@@ -375,6 +376,7 @@ namespace WmsServer
                 {
                     order["Failed"] = true;
                     order["FailedReason"] = "库存不足：" + shortage;
+                    failed.Add(order);
                     continue;
                 }
                 foreach (var group in groups)
@@ -412,7 +414,6 @@ namespace WmsServer
                 }
                 order["State"] = 2;
             }
-            var failed = orders.Where(x => (bool?)x["Failed"] == true).ToList();
             return failed.Count == orders.Count ? Fail(400, string.Join("；", failed.Select(x => (string)x["FailedReason"]).Distinct())) : Ok();
         }
 
