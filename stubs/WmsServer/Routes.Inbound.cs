@@ -98,7 +98,7 @@ namespace WmsServer
                         orders.Add((string)source["BillId"]);
                     }
                 }
-                foreach (var order in orders.Select(x => Store.Find("inorder", x)).Where(x => x != null && LineRows("inorder", (string)x["Id"]).All(l => Number(l, "ReceiptQty") + Number(l, "RejectedQty") >= Number(l, "Qty"))))
+                foreach (var order in orders.Select(x => Store.Find("inorder", x)).Where(x => x != null && ReceivedInFull(x)))
                 {
                     order["State"] = 2;
                 }
@@ -108,6 +108,30 @@ namespace WmsServer
                     item["Reason"] = line["RejectReason"];
                 });
                 return Ok(Out(receipt));
+            };
+
+            // Cancelling a receipt takes its lines' quantities back off the order lines, the mirror of
+            // receipt/create; an order no longer received in full is offered for receipt again.
+            var cancelReceipt = Route("receipt/cancel");
+            Routes["receipt/cancel"] = call =>
+            {
+                var reply = cancelReceipt(call);
+                foreach (var line in Succeeded(reply) ? LineRows("receipt", call.Id ?? call.Param("id")) : new JObject[0])
+                {
+                    var source = Store.Find("inorderitem", (string)line["SourceItemId"]);
+                    if (source != null)
+                    {
+                        source["DeliveredQty"] = Number(source, "DeliveredQty") - Number(line, "ArrivalQty");
+                        source["ReceiptQty"] = Number(source, "ReceiptQty") - Number(line, "Qty");
+                        source["RejectedQty"] = Number(source, "RejectedQty") - Number(line, "RejectQty");
+                        var order = Store.Find("inorder", (string)source["BillId"]);
+                        if (order != null && Int(order, "State") == 2 && !ReceivedInFull(order))
+                        {
+                            order["State"] = 3;
+                        }
+                    }
+                }
+                return reply;
             };
 
             // A saved check names its checker (CheckName1), is timed now when the client sends no
@@ -205,6 +229,11 @@ namespace WmsServer
                 item["Qty"] = line["CheckQty"];
                 item["Qualified"] = Int(line, "Conclusion") == 0;
             });
+        }
+
+        private bool ReceivedInFull(JObject order)
+        {
+            return LineRows("inorder", (string)order["Id"]).All(l => Number(l, "ReceiptQty") + Number(l, "RejectedQty") >= Number(l, "Qty"));
         }
     }
 }

@@ -68,10 +68,14 @@ namespace Elrenex.Tests.Client.Existing
             Track(editor);
             editor.Show();
             Idle(100);
-            Get<SpinEdit>(editor, "seDays").Text = "90";
-            Save(editor, "YH90", "重点养护");
+            // Typed below its minimum (1), the days are saved as the editor shows them once left.
+            var days = Get<SpinEdit>(editor, "seDays");
+            days.Focus();
+            days.Text = "0";
+            Get<TextEdit>(editor, "txtName").Focus();
+            Save(editor, "YH01", "重点养护");
             Assert.True(editor.IsChanged);
-            Assert.Equal(90, (int)Stored("maintain", "YH90")["Days"]);
+            Assert.Equal(1, (int)Stored("maintain", "YH01")["Days"]);
         }
     }
 }

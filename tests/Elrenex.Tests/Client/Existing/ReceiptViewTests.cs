@@ -20,6 +20,7 @@ namespace Elrenex.Tests.Client.Existing
         /// <summary>
         /// Saved without a code, the receipt gets the next code of its rule, the order line what was
         /// received and rejected (the order is then done), and the rejected quantity a reject.
+        /// Cancelled, the receipt gives the order its quantities back.
         /// </summary>
         [Fact]
         public void ReceiveAgainstInboundOrderThenSave()
@@ -60,6 +61,22 @@ namespace Elrenex.Tests.Client.Existing
             var reject = Server.Server.Store.Get("reject").Single(x => (string)x["SourceId"] == (string)receipt["Id"]);
             Assert.Equal((string)receipt["Code"], (string)reject["SourceCode"]);
             Assert.Equal(5m, (decimal)Server.Server.Store.Get("rejectitem").Single(x => (string)x["BillId"] == (string)reject["Id"])["Qty"]);
+
+            // 收货记录's 取消 takes the quantities back off the order line, and 收货登记 offers the order again.
+            var receipts = Show(new ReceiptsView());
+            Pump(() => Get<GridView>(receipts, "gvBills").RowCount == 1);
+            Answer(DialogResult.OK);
+            Click(Get<FlowLayoutPanel>(receipts, "buttons").Controls.OfType<SimpleButton>().Single(x => x.Text.StartsWith("取消")));
+            Pump(() => (int)receipt["State"] == 9);
+            Assert.Equal(new[] { 0m, 0m, 0m }, new[] { (decimal)line["DeliveredQty"], (decimal)line["ReceiptQty"], (decimal)line["RejectedQty"] });
+            Assert.Equal(3, (int)order["State"]);
+            Answer(form =>
+            {
+                Pump(() => Get<GridView>(form, "gvItems").RowCount == 1);
+                Click(Get<SimpleButton>(form, "btnOK"));
+            });
+            Click(Get<SimpleButton>(view, "btnOrder"));
+            Pump(() => ((IList<ReceiptItem>)items.DataSource).Count == 1);
         }
     }
 }
