@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
+using Elrenex.Tests.Client.Inbound;
 using Elrenex.Wms.Client.Views;
 using Elrenex.Wms.Web.Domain;
 using Newtonsoft.Json.Linq;
@@ -11,7 +12,7 @@ using Xunit;
 
 namespace Elrenex.Tests.Client.Existing
 {
-    public class ReceiptViewTests : ClientTest
+    public class ReceiptViewTests : InboundTest
     {
         public ReceiptViewTests(ServerFixture server) : base(server)
         {
@@ -33,13 +34,18 @@ namespace Elrenex.Tests.Client.Existing
                 BatchNo = "B1", ProduceDate = "2025-01-01", ExpireDate = "2029-12-31", Qty = 25, PackageQty = 10,
             }));
             var view = Show(new ReceiptView());
-
-            Answer(form =>
+            // 提取单据 offers the one order to receive; it is taken.
+            void TakeOrder()
             {
-                Pump(() => Get<GridView>(form, "gvItems").RowCount == 1);
-                Click(Get<SimpleButton>(form, "btnOK"));
-            });
-            Click(Get<SimpleButton>(view, "btnOrder"));
+                Answer(form =>
+                {
+                    Pump(() => Get<GridView>(form, "gvItems").RowCount == 1);
+                    Click(Get<SimpleButton>(form, "btnOK"));
+                });
+                Click(Get<SimpleButton>(view, "btnOrder"));
+            }
+
+            TakeOrder();
             var items = Get<BindingSource>(view, "bsItems");
             Pump(() => items.DataSource is IList<ReceiptItem> list && list.Count == 1);
             var item = ((IList<ReceiptItem>)items.DataSource)[0];
@@ -63,19 +69,11 @@ namespace Elrenex.Tests.Client.Existing
             Assert.Equal(5m, (decimal)Server.Server.Store.Get("rejectitem").Single(x => (string)x["BillId"] == (string)reject["Id"])["Qty"]);
 
             // 收货记录's 取消 takes the quantities back off the order line, and 收货登记 offers the order again.
-            var receipts = Show(new ReceiptsView());
-            Pump(() => Get<GridView>(receipts, "gvBills").RowCount == 1);
-            Answer(DialogResult.OK);
-            Click(Get<FlowLayoutPanel>(receipts, "buttons").Controls.OfType<SimpleButton>().Single(x => x.Text.StartsWith("取消")));
+            Press(Open(new ReceiptsView(), (string)receipt["Code"]), "取消");
             Pump(() => (int)receipt["State"] == 9);
             Assert.Equal(new[] { 0m, 0m, 0m }, new[] { (decimal)line["DeliveredQty"], (decimal)line["ReceiptQty"], (decimal)line["RejectedQty"] });
             Assert.Equal(3, (int)order["State"]);
-            Answer(form =>
-            {
-                Pump(() => Get<GridView>(form, "gvItems").RowCount == 1);
-                Click(Get<SimpleButton>(form, "btnOK"));
-            });
-            Click(Get<SimpleButton>(view, "btnOrder"));
+            TakeOrder();
             Pump(() => ((IList<ReceiptItem>)items.DataSource).Count == 1);
         }
     }
