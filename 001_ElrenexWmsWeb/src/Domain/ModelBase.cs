@@ -26,9 +26,9 @@ namespace Elrenex.Wms.Web.Domain
             // A null argument or one that is not a ModelBase falls through to reference equality.
             if (obj is ModelBase)
             {
-                // Compares the Id only, so objects of different subclasses with the same Id are
+                // Compares the Id only when it is set, so objects of different subclasses with the same Id are
                 // equal.
-                return (obj as ModelBase).Id == Id;
+                return string.IsNullOrEmpty(Id) ? ReferenceEquals(this, obj) : (obj as ModelBase).Id == Id;
             }
             return base.Equals(obj);
         }
