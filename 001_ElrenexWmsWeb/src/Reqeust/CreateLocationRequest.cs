@@ -118,6 +118,8 @@ namespace Elrenex.Wms.Web.Reqeust
 
                 this.Add("areaId", this.AreaId);
 
+                this.Add("agv", this.Agv);
+
                 this.Add("code", this.Code);
 
                 this.Add("name", this.Name);
