@@ -33,9 +33,9 @@ namespace Elrenex.Wms.Client.AutoUpdate
                 if (response.IsSuccess())
                 {
                     app = response.Data;
-                    // Compares version strings as text, not as Version objects. The app stays set
+                    // Compares versions as Version objects, not as text. The app stays set
                     // even when this returns false.
-                    return GetVersion().CompareTo(response.Data.Version) < 0;
+                    return new Version(GetVersion()).CompareTo(new Version(response.Data.Version)) < 0;
                 }
             }
             catch
