@@ -569,11 +569,11 @@ namespace Elrenex.Wms.Client.Common
         /// <summary>
         /// 反审核
         /// </summary>
-        public const string IN_REJECT_UNAUDIT = "in.receipt.unaudit";
+        public const string IN_REJECT_UNAUDIT = "in.reject.unaudit";
         /// <summary>
         /// 验收完成
         /// </summary>
-        public const string IN_REJECT_COMPLETE = "in.receipt.complete";
+        public const string IN_REJECT_COMPLETE = "in.reject.complete";
 
         /// <summary>
         /// 单个验收

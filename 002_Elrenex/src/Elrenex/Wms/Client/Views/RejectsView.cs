@@ -16,8 +16,8 @@ namespace Elrenex.Wms.Client.Views
         {
             SearchAuthority("in.reject.search");
             AddButton("审核(&A)", () => Act("审核", x => x.State == 0, "请选择待审核的单据！", async (client, x) => await client.ExecuteAsync(new AuditRejectRequest { Id = x.Id })), "in.reject.audit");
-            AddButton("反审核(&U)", () => Act("反审核", x => x.State == 1, "请选择已审核的单据！", async (client, x) => await client.ExecuteAsync(new UnAuditRejectRequest { Id = x.Id })), "in.receipt.unaudit");
-            AddButton("完成(&F)", () => Act("完成", x => x.State == 1, "请选择已审核的单据！", async (client, x) => await client.ExecuteAsync(new CompleteRejectRequest { Id = x.Id })), "in.receipt.complete");
+            AddButton("反审核(&U)", () => Act("反审核", x => x.State == 1, "请选择已审核的单据！", async (client, x) => await client.ExecuteAsync(new UnAuditRejectRequest { Id = x.Id })), "in.reject.unaudit");
+            AddButton("完成(&F)", () => Act("完成", x => x.State == 1, "请选择已审核的单据！", async (client, x) => await client.ExecuteAsync(new CompleteRejectRequest { Id = x.Id })), "in.reject.complete");
 
             AddBillColumn("单号", "Code", 140);
             AddBillColumn("状态", "State", 70);
