@@ -70,6 +70,11 @@ namespace Elrenex.Wms.Client.Forms
 
         private async void SaveAndNew()
         {
+            if (!dxValidationProvider.Validate())
+            {
+                return;
+            }
+
             var result = await SaveAsync(bindingSource.DataSource as Maintain);
 
             if (result)
