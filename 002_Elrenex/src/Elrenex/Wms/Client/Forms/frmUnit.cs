@@ -59,6 +59,10 @@ public partial class frmUnit : XtraForm
 
     private async void SaveAndNew()
     {
+        if (!dxValidationProvider.Validate())
+        {
+            return;
+        }
         var result = await SaveAsync(bindingSource.DataSource as Unit);
         if (result)
         {
