@@ -458,7 +458,10 @@ namespace Elrenex.Wms.Client.Forms
                 frmImage f= new frmImage();
                 using (var ms=new MemoryStream(file.Data))
                 {
-                    f.Image=Image.FromStream(ms);  
+                    using (var img=Image.FromStream(ms))
+                    {
+                        f.Image=new Bitmap(img);
+                    }
                 }
                 f.Show(this);
             }

@@ -148,8 +148,9 @@ namespace Elrenex.Wms.Client.Views
             using (var frm = new frmImage())
             {
                 using (var stream = new MemoryStream(data))
+                using (var image = Image.FromStream(stream))
                 {
-                    frm.Image = Image.FromStream(stream);
+                    frm.Image = new Bitmap(image);
                 }
                 frm.ShowDialog(ParentForm);
             }
