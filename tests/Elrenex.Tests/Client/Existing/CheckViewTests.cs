@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Elrenex.Wms.Client.Views;
 using Elrenex.Wms.Web.Domain;
@@ -40,6 +41,8 @@ namespace Elrenex.Tests.Client.Existing
             var items = Get<BindingSource>(view, "bsItems");
             Pump(() => items.DataSource is IList<CheckItem> list && list.Count == 1);
             Assert.Equal(20m, ((IList<CheckItem>)items.DataSource)[0].CheckQty);
+            // 15 of the 20 checked: the accepted quantity, with its cases and units, follows.
+            Get<GridView>(view, "gvItems").SetRowCellValue(0, Get<GridColumn>(view, "gridColumn12"), 15m);
 
             Click(Get<SimpleButton>(view, "btnDefault"));
             Click(Get<SimpleButton>(view, "btnSaveAndNew"));
@@ -47,7 +50,7 @@ namespace Elrenex.Tests.Client.Existing
             var check = Server.Server.Store.Get("check").Single(c => (string)c["SourceId"] == (string)receipt["Id"]);
             var saved = Server.Server.Store.Get("checkitem").Single(x => (string)x["BillId"] == (string)check["Id"]);
             Assert.Equal((string)line["Id"], (string)saved["SourceItemId"]);
-            Assert.Equal(20m, (decimal)saved["Qty"]);
+            Assert.Equal(15m, (decimal)saved["Qty"]);
             Assert.Equal("合格", (string)saved["Appearance"]);
             Assert.Equal(1, (int)saved["Rowno"]);
             Assert.StartsWith("YS" + System.DateTime.Today.ToString("yyyyMMdd"), (string)check["Code"]);
@@ -55,7 +58,7 @@ namespace Elrenex.Tests.Client.Existing
             Assert.Equal(System.DateTime.Today, System.DateTime.Parse((string)check["CheckTime1"]).Date);
             var putaway = Server.Server.Store.Get("entryorder").Single(x => (string)x["SourceId"] == (string)check["Id"]);
             var putawayLine = Server.Server.Store.Get("entryorderitem").Single(x => (string)x["BillId"] == (string)putaway["Id"]);
-            Assert.Equal((20m, true, (string)saved["Id"]), ((decimal)putawayLine["Qty"], (bool)putawayLine["Qualified"], (string)putawayLine["SourceItemId"]));
+            Assert.Equal((15m, true, (string)saved["Id"]), ((decimal)putawayLine["Qty"], (bool)putawayLine["Qualified"], (string)putawayLine["SourceItemId"]));
         }
     }
 }

@@ -377,7 +377,7 @@ namespace Elrenex.Wms.Client.Views
             else
             {
                 //检查需要扫码的是否已经扫码
-                if (items.Any(x => x.IsScan && !(x.Codes.Count > 0)))
+                if (items.GroupBy(x => x.BoxCode).Any(g => g.Any(x => x.IsScan) && !(g.Sum(x => x.Codes.Count) > 0)))
                 {
                     return false;
                 }
@@ -1031,6 +1031,9 @@ namespace Elrenex.Wms.Client.Views
                         associateModel.CheckQty += model.CheckQty;
                         associateModel.Qty += model.Qty;
                         associateModel.SampleQty = SampleUtils.CalcSampleQty(associateModel.CheckQty, associateModel.PackageQty, Receipt?.BillType == 1);
+                        var tuple = CalcPcsAndLclQty(associateModel.Qty, associateModel.PackageQty);
+                        associateModel.PCS = tuple.Item1;
+                        associateModel.LCL = tuple.Item2;
                     }
                     bsItems.RemoveCurrent();
                 }
@@ -1439,6 +1442,9 @@ namespace Elrenex.Wms.Client.Views
                 // recalculates the sample quantity.
                 model.Qty = qty;
                 model.SampleQty = SampleUtils.CalcSampleQty(qty, model.PackageQty, Receipt?.BillType == 1);
+                var tuple = CalcPcsAndLclQty(qty, model.PackageQty);
+                model.PCS = tuple.Item1;
+                model.LCL = tuple.Item2;
             }
             view.RefreshRow(row);
         }
@@ -1581,6 +1587,7 @@ namespace Elrenex.Wms.Client.Views
             }
             //选中的品种的验收数量之和是否是整件
             var pqty = items.First().PackageQty;
+            pqty = pqty <= 0 ? 1 : pqty;
             // The selected rows' total CheckQty must be whole cases. With PackageQty 10, rows of 4
             // and 6 pass and rows of 4 and 5 do not. The case size comes from the first row; the
             // rows were already checked to be one ware.

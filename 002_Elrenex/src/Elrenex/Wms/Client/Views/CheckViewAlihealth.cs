@@ -733,7 +733,7 @@ namespace Elrenex.Wms.Client.Views
             }
             else
             {
-                return !items.Any(x => x.IsScan && x.Codes.Count <= 0);
+                return !items.GroupBy(x => x.BoxCode).Any(g => g.Any(x => x.IsScan) && g.Sum(x => x.Codes.Count) <= 0);
             }
         }
 
