@@ -468,7 +468,7 @@ namespace Elrenex.Wms.Client.Views
                     {
                         item.BatchNo = codedetail.BatchNo;
                         item.ProduceDate = codedetail.ProduceDate.FormatDate(item.ProduceDateFormat);
-                        item.ExpireDate = codedetail.ExpireDate.FormatDate(item.ProduceDateFormat);
+                        item.ExpireDate = codedetail.ExpireDate.FormatDate(item.ExpireDateFormat);
                         hasItem = true;
                     }
                     // A row that is already filled takes the code only when its batch and both
@@ -929,6 +929,9 @@ namespace Elrenex.Wms.Client.Views
                     {
                         item.CheckQty += checkItem.CheckQty;
                         item.Qty += checkItem.Qty;
+                        item.PCS += checkItem.PCS;
+                        item.LCL += checkItem.LCL;
+                        item.Codes.AddRange(checkItem.Codes);
                         // The sample size is recalculated from the merged CheckQty with the flag
                         // false, whatever the receipt's BillType.
                         item.SampleQty = (decimal)SampleUtils.CalcSampleQty(item.CheckQty, item.PackageQty, false);
@@ -1046,10 +1049,10 @@ namespace Elrenex.Wms.Client.Views
             newItem.PCS = 0;
             newItem.LCL = 0;
 
-            // Qualified quantity is reduced only when the source row was fully qualified. With
+            // Qualified quantity is capped at the check quantity left after the split. With
             // CheckQty 30 and Qty 30, a split of 10 leaves 20 and 20, then PCS 2 and LCL 0 for
             // PackageQty 10. With Qty 12 it stays 12 and CheckQty becomes 20.
-            item.Qty = item.Qty >= item.CheckQty ? item.Qty - qty : item.Qty;
+            item.Qty = Math.Min(item.Qty, item.CheckQty - qty);
             item.CheckQty = item.CheckQty - qty;
             item.SampleQty = (decimal)SampleUtils.CalcSampleQty(item.CheckQty, item.PackageQty, receipt?.BillType == 1);
             newItem.SampleQty = (decimal)SampleUtils.CalcSampleQty(newItem.CheckQty, item.PackageQty, receipt?.BillType == 1);
