@@ -233,6 +233,10 @@ namespace Elrenex.Wms.Client.Views
                 // A missing total counts as 0 for the pager.
                 navigationControl.Total = response.Total.GetValueOrDefault();
             }
+            else
+            {
+                XtraMessageBox.Show(this, response.Msg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
         }
 
         private void Cancel()

@@ -275,6 +275,10 @@ namespace Elrenex.Wms.Client.Views
                 // A missing total is treated as 0 for the pager.
                 navigationControl.Total = response.Total.GetValueOrDefault();
             }
+            else
+            {
+                XtraMessageBox.Show(this, response.Msg, "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
+            }
         }
 
         /// <summary>

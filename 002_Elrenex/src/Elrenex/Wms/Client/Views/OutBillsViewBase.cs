@@ -176,6 +176,10 @@ namespace Elrenex.Wms.Client.Views
                 navigationControl.Total = response.Total.GetValueOrDefault();
                 SearchItems();
             }
+            else
+            {
+                XtraMessageBox.Show(this, response.Msg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
         }
 
         protected async void SearchItems()

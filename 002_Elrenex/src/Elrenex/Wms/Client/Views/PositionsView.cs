@@ -182,12 +182,15 @@ namespace Elrenex.Wms.Client.Views
             request.PageIndex = pageIndex;
             request.PageSize = pageSize;
             var response = await client.ExecuteAsync(request);
-            // A failed response is not reported; the grid simply stays empty.
             if (response.IsSuccess())
             {
                 this.gcItems.DataSource = response.Data;
                 // A missing total counts as 0 for the pager.
                 this.navigationControl.Total = response.Total.GetValueOrDefault();
+            }
+            else
+            {
+                XtraMessageBox.Show(this, response.Msg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
         }
 

@@ -185,6 +185,10 @@ namespace Elrenex.Wms.Client.Views
                 gcBills.DataSource = response.Data;
                 navigationControl.Total = response.Total.GetValueOrDefault();
             }
+            else
+            {
+                XtraMessageBox.Show(this, response.Msg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
         }
 
         private async void SearchItems()

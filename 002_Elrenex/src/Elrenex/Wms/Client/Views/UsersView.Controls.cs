@@ -150,6 +150,10 @@ namespace Elrenex.Wms.Client.Views
                 // A missing total is treated as 0 so the navigator always gets a number.
                 navigationControl.Total = response.Total.GetValueOrDefault();
             }
+            else
+            {
+                XtraMessageBox.Show(this, response.Msg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
 
         }
 
