@@ -276,18 +276,16 @@ namespace Elrenex.Wms.Client.Views
                     // quantity, and break stops the search.
                     if (item.ApprovalNumber == codedetail.ApprovalLicenceNo && item.BatchNo == codedetail.BatchNo && item.ProduceDate == codedetail.ProduceDate)
                     {
-                        // The code is recorded on the line before its quantity rules are tested.
-                        // Contains will therefore reject a later rescan of it even when no
-                        // quantity was counted for it.
-                        item.Codes.Add(new AlihealthCode { Code = code, Qty = codedetail.PackageQty });
+                        // The code is recorded only on the line that counts its quantity.
                         // Here any package size is counted as long as it fits in what is left to
                         // check. For example, PickQty 30 minus CheckQty 25 leaves 5, so a package
                         // of 6 is refused.
-                        if (item.SealType == 0 && (item.PickQty - item.CheckQty) >= codedetail.PackageQty)
+                        if (item.SealType == 0 && (item.PickQty - item.CheckQty.GetValueOrDefault()) >= codedetail.PackageQty)
                         {
+                            item.Codes.Add(new AlihealthCode { Code = code, Qty = codedetail.PackageQty });
                             txtRemark.AppendLine($"追溯码{code}已识别！");
                             flag = true;
-                            item.CheckQty += codedetail.PackageQty;
+                            item.CheckQty = item.CheckQty.GetValueOrDefault() + codedetail.PackageQty;
                             item.CheckQuality = 1;
                             break;
                         }
@@ -296,20 +294,22 @@ namespace Elrenex.Wms.Client.Views
                         // line's. For example, with PickQty 30, CheckQty 20 and PackageQty 10, a
                         // code of 10 is counted and CheckQty becomes 30, while a code of 12 is not
                         // counted.
-                        if (item.SealType == 1 && item.PackageQty == codedetail.PackageQty && (item.PickQty - item.CheckQty) >= codedetail.PackageQty)
+                        if (item.SealType == 1 && item.PackageQty == codedetail.PackageQty && (item.PickQty - item.CheckQty.GetValueOrDefault()) >= codedetail.PackageQty)
                         {
+                            item.Codes.Add(new AlihealthCode { Code = code, Qty = codedetail.PackageQty });
                             txtRemark.AppendLine($"追溯码{code}已识别！");
                             flag = true;
-                            item.CheckQty += codedetail.PackageQty;
+                            item.CheckQty = item.CheckQty.GetValueOrDefault() + codedetail.PackageQty;
                             item.CheckQuality = 1;
                             break;
                         }
 
-                        if (item.SealType == 2 && (item.PickQty - item.CheckQty) >= codedetail.PackageQty)
+                        if (item.SealType == 2 && (item.PickQty - item.CheckQty.GetValueOrDefault()) >= codedetail.PackageQty)
                         {
+                            item.Codes.Add(new AlihealthCode { Code = code, Qty = codedetail.PackageQty });
                             txtRemark.AppendLine($"追溯码{code}已识别！");
                             flag = true;
-                            item.CheckQty += codedetail.PackageQty;
+                            item.CheckQty = item.CheckQty.GetValueOrDefault() + codedetail.PackageQty;
                             item.CheckQuality = 1;
                             break;
                         }
