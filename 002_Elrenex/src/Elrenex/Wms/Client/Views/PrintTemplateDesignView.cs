@@ -50,7 +50,7 @@ namespace Elrenex.Wms.Client.Views
         /// </summary>
         public void LoadFromStream(byte[] data)
         {
-            if (data.IsNull())
+            if (data.IsNull() || data.Length == 0)
                 return;
             // The call takes a reference to the first element plus a length, so the whole array is
             // read from its start address.
