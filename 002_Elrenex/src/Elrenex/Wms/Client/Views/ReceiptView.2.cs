@@ -389,6 +389,9 @@ namespace Elrenex.Wms.Client.Views
             splitItem.ExpireDate = item.ExpireDate;
             splitItem.Manufacturer = item.Manufacturer;
             splitItem.Storage = item.Storage;
+            splitItem.Provenance = item.Provenance;
+            splitItem.IsCold = item.IsCold;
+            splitItem.IsScan = item.IsScan;
             splitItem.PackageQty = item.PackageQty;
             splitItem.PackageUnit = item.PackageUnit;
             splitItem.ProduceDate = item.ProduceDate;
@@ -591,6 +594,11 @@ namespace Elrenex.Wms.Client.Views
             // exceed it.
             if (decimal.TryParse(System.Convert.ToString(value), out decimal qty))
             {
+                if (qty < decimal.Zero)
+                {
+                    errorText = "收货数量不能小于0";
+                    return false;
+                }
                 if (model.ArrivalQty < qty)
                 {
                     errorText = "收货数量不能大于到货数量";
