@@ -21,7 +21,7 @@ namespace Elrenex.Tests.Client.Existing
         /// <summary>
         /// Saved without a code, the receipt gets the next code of its rule, the order line what was
         /// received and rejected (the order is then done), and the rejected quantity a reject.
-        /// Cancelled, the receipt gives the order its quantities back.
+        /// Cancelled, the receipt gives the order its quantities back, to be received again all rejected.
         /// </summary>
         [Fact]
         public void ReceiveAgainstInboundOrderThenSave()
@@ -75,6 +75,12 @@ namespace Elrenex.Tests.Client.Existing
             Assert.Equal(3, (int)order["State"]);
             TakeOrder();
             Pump(() => ((IList<ReceiptItem>)items.DataSource).Count == 1);
+
+            // 拒收 rejects the whole arrival, cases and units included, and so it is saved.
+            Click(Get<DropDownButton>(view, "btnReject"));
+            Click(Get<SimpleButton>(view, "btnSaveAndNew"));
+            Pump(() => ((IList<ReceiptItem>)items.DataSource).Count == 0);
+            Assert.Equal(new[] { 0m, 25m }, new[] { (decimal)line["ReceiptQty"], (decimal)line["RejectedQty"] });
         }
     }
 }

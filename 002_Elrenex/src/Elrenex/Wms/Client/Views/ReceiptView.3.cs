@@ -570,6 +570,9 @@ namespace Elrenex.Wms.Client.Views
                         mainItem.ArrivalQty += receiptItem.ArrivalQty;
                         mainItem.Qty += receiptItem.Qty;
                         mainItem.RejectQty += receiptItem.RejectQty;
+                        var packageQty = mainItem.PackageQty > 0 ? mainItem.PackageQty : 1;
+                        mainItem.PCS = Math.Truncate(mainItem.Qty / packageQty);
+                        mainItem.LCL = mainItem.Qty - mainItem.PCS * packageQty;
                     }
 
                     this.bsItems.RemoveCurrent();
@@ -757,6 +760,8 @@ namespace Elrenex.Wms.Client.Views
             {
                 // Rejects the whole arrival for the focused line.
                 item.Qty = 0;
+                item.PCS = 0;
+                item.LCL = 0;
                 item.RejectQty = item.ArrivalQty;
                 this.gvItems.RefreshRow(this.gvItems.FocusedRowHandle);
             }
@@ -777,6 +782,8 @@ namespace Elrenex.Wms.Client.Views
                 foreach (var item in items)
                 {
                     item.Qty = 0;
+                    item.PCS = 0;
+                    item.LCL = 0;
                     item.RejectQty = item.ArrivalQty;
                 }
             }
