@@ -1046,9 +1046,12 @@ namespace Elrenex.Wms.Client.Views
             {
                 return;
             }
-            // No batch is preselected while the inspector types; only a row the inspector picks is
-            // applied on close.
-            gvBatch.FocusedRowHandle = -1;
+            // No batch is preselected while the inspector types; only a row the inspector picks
+            // with Up or Down is applied on close.
+            if (e.KeyCode != Keys.Down && e.KeyCode != Keys.Up && e.KeyCode != Keys.Enter)
+            {
+                gvBatch.FocusedRowHandle = -1;
+            }
             if (sender is DevExpress.XtraEditors.PopupContainerEdit popupEdit)
             {
                 if (e.KeyCode == Keys.Escape)

@@ -33,8 +33,11 @@ namespace Elrenex.Wms.Client.Views
                 return;
             }
 
-            // Each key release starts the popup list with no batch focused.
-            this.gvBatch.FocusedRowHandle = -1;
+            // Each key release other than Up, Down or Enter starts the popup list with no batch focused.
+            if (e.KeyCode != Keys.Down && e.KeyCode != Keys.Up && e.KeyCode != Keys.Return)
+            {
+                this.gvBatch.FocusedRowHandle = -1;
+            }
 
             if (sender is PopupContainerEdit edit)
             {
