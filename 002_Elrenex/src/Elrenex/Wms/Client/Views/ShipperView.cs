@@ -185,15 +185,18 @@ namespace Elrenex.Wms.Client.Views
             return null;
         }
 
+        private string autoMnemocode;
+
         private void txtName_EditValueChanged(object sender, EventArgs e)
         {
-            // The pinyin code is filled only while it is empty. Once it holds a value, from a
-            // loaded record, a user entry or an earlier fill, later name edits leave it alone.
-            if (bindingSource.DataSource is Shipper shipper && string.IsNullOrEmpty(shipper.Mnemocode))
+            // The pinyin code is filled while it is empty or still holds the last filled value.
+            // Once it holds a value from a loaded record or a user entry, later name edits leave it alone.
+            if (bindingSource.DataSource is Shipper shipper && (string.IsNullOrEmpty(shipper.Mnemocode) || shipper.Mnemocode == autoMnemocode))
             {
                 // The initials are cut to 50 characters to fit txtABC's MaxLength of 50, then
                 // upper-cased.
                 var mnemocode = txtName.Text.GetChineseInitial().MaxLength(50).ToUpper();
+                autoMnemocode = mnemocode;
                 shipper.Mnemocode = mnemocode;
                 // Writing the editor as well as the model keeps the displayed code in step without
                 // relying on the binding to push the model change.
