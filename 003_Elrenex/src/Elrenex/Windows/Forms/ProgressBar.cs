@@ -53,9 +53,9 @@ namespace Elrenex.Windows.Forms
             {
                 e.Graphics.FillRectangle(brush, 0, 0, rect.Width, rect.Height);
             }
-            // Multiplying before dividing keeps integer precision: width 200, Value 30, Maximum
-            // 120 gives 50. A zero Maximum avoids division by zero.
-            rect.Width = Maximum == 0 ? 0 : rect.Width * Value / Maximum;
+            // Multiplying before dividing keeps integer precision: width 200, Value 30, Minimum 0,
+            // Maximum 120 gives 50. An empty range (Maximum equal to Minimum) avoids division by zero.
+            rect.Width = Maximum == Minimum ? 0 : rect.Width * (Value - Minimum) / (Maximum - Minimum);
             using (SolidBrush brush = new SolidBrush(ForeColor))
             {
                 e.Graphics.FillRectangle(brush, 0, 0, rect.Width, rect.Height);
