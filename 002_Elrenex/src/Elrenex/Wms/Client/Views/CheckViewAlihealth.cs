@@ -381,7 +381,7 @@ namespace Elrenex.Wms.Client.Views
                     WareClass = x.WareClass,
                     CheckQty = x.Qty - x.CheckQty,
                     Qty = 0,
-                    SampleQty = (decimal)SampleUtils.CalcSampleQty(x.Qty - x.CheckQty, x.PackageQty, receipt.BillType == 1),
+                    SampleQty = SampleUtils.CalcSampleQty(x.Qty - x.CheckQty, x.PackageQty, receipt.BillType == 1),
                 }));
             return models;
         }
@@ -934,7 +934,7 @@ namespace Elrenex.Wms.Client.Views
                         item.Codes.AddRange(checkItem.Codes);
                         // The sample size is recalculated from the merged CheckQty with the flag
                         // false, whatever the receipt's BillType.
-                        item.SampleQty = (decimal)SampleUtils.CalcSampleQty(item.CheckQty, item.PackageQty, false);
+                        item.SampleQty = SampleUtils.CalcSampleQty(item.CheckQty, item.PackageQty, false);
                     }
                     gvItems.DeleteRow(gvItems.FocusedRowHandle);
                 }
@@ -1054,8 +1054,8 @@ namespace Elrenex.Wms.Client.Views
             // PackageQty 10. With Qty 12 it stays 12 and CheckQty becomes 20.
             item.Qty = Math.Min(item.Qty, item.CheckQty - qty);
             item.CheckQty = item.CheckQty - qty;
-            item.SampleQty = (decimal)SampleUtils.CalcSampleQty(item.CheckQty, item.PackageQty, receipt?.BillType == 1);
-            newItem.SampleQty = (decimal)SampleUtils.CalcSampleQty(newItem.CheckQty, item.PackageQty, receipt?.BillType == 1);
+            item.SampleQty = SampleUtils.CalcSampleQty(item.CheckQty, item.PackageQty, receipt?.BillType == 1);
+            newItem.SampleQty = SampleUtils.CalcSampleQty(newItem.CheckQty, item.PackageQty, receipt?.BillType == 1);
 
             var (pcsQty1, lclQty1) = CalcPcsAndLclQty(item.Qty, item.PackageQty);
             item.PCS = pcsQty1;

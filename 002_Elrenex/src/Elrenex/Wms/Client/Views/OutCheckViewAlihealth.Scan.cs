@@ -431,12 +431,11 @@ namespace Elrenex.Wms.Client.Views
         private Dictionary<string, object> GetPrintArgs(OutOrder order)
         {
             // A missing current user is passed as a null user name.
-            var args = new Dictionary<string, object>()
+            return new Dictionary<string, object>()
             {
                 ["orderid"] = order.Id,
                 ["username"] = WmsAppliction.Current.User?.Name
             };
-            return args;
         }
 
         /// <summary>

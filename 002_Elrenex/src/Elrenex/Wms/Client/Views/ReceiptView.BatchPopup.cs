@@ -179,8 +179,7 @@ namespace Elrenex.Wms.Client.Views
 
         private void btnClearBatchExpired_Click(object sender, EventArgs e)
         {
-            object row = this.gvItems.GetFocusedRow();
-            var receiptItem = row as ReceiptItem;
+            var receiptItem = this.gvItems.GetFocusedRow() as ReceiptItem;
 
             if (receiptItem.IsNull())
             {
