@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Elrenex.Wms.Web;
 using Elrenex.Wms.Web.Domain;
 using Elrenex.Wms.Web.Reqeust;
+using Elrenex.Wms.Client.Common;
 
 namespace Elrenex.Wms.Client.Views
 {
@@ -12,7 +13,7 @@ namespace Elrenex.Wms.Client.Views
     /// </summary>
     public class DefectView : StockBillView<DefectItem>
     {
-        public DefectView() : base("0007")
+        public DefectView() : base(DictCode.UNQUALIFIED_REASON)
         {
             AddColumn("库存数量", "StockQty", 80);
             AddColumn("可用数量", "AvailableQty", 80);

@@ -5,6 +5,7 @@ using DevExpress.XtraEditors;
 using Elrenex.Wms.Web;
 using Elrenex.Wms.Web.Domain;
 using Elrenex.Wms.Web.Reqeust;
+using Elrenex.Wms.Client.Common;
 
 namespace Elrenex.Wms.Client.Views
 {
@@ -15,7 +16,7 @@ namespace Elrenex.Wms.Client.Views
     {
         private readonly LookUpEdit leWarehouse = new LookUpEdit { Width = 150 };
 
-        public DestructionView() : base("0008")
+        public DestructionView() : base(DictCode.DESTRUCTION_REASON)
         {
             leWarehouse.Properties.DisplayMember = "Name";
             leWarehouse.Properties.ValueMember = "Id";

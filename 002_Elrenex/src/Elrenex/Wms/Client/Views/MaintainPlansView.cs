@@ -9,6 +9,7 @@ using DevExpress.XtraEditors.Repository;
 using Elrenex.Wms.Web;
 using Elrenex.Wms.Web.Domain;
 using Elrenex.Wms.Web.Reqeust;
+using Elrenex.Wms.Client.Common;
 
 namespace Elrenex.Wms.Client.Views
 {
@@ -96,7 +97,7 @@ namespace Elrenex.Wms.Client.Views
         {
             var client = this.GetService<IWebClient>();
             leMaintainBy.Properties.DataSource = (await client.ExecuteAsync(new QueryUserRequest())).Data;
-            var steps = (await client.ExecuteAsync(new QueryDictItemRequest { DictCode = "0005" })).Data;
+            var steps = (await client.ExecuteAsync(new QueryDictItemRequest { DictCode = DictCode.MAINTENANCE_MEASURE })).Data;
             rcbStep.Items.AddRange(steps?.Select(x => (object)x.Value).ToArray() ?? new object[0]);
             base.OnFirstLoad();
         }

@@ -9,6 +9,7 @@ using Elrenex.Wms.Web;
 using Elrenex.Wms.Web.Domain;
 using Elrenex.Wms.Web.Reponse;
 using Elrenex.Wms.Web.Reqeust;
+using Elrenex.Wms.Web.Enums;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -117,10 +118,10 @@ namespace Elrenex.Wms.Client.Views
                 this.ShowOrderItems(query.SelectedItems, query.SplitZero);
                 this.geOwner.Focus();
                 // Batch number, production date and expiry date are editable only when the order's
-                // BillType is 0. For any other type, the values copied from the order stay fixed.
-                gcBatchNo.OptionsColumn.AllowEdit = query.SelectedOrder.BillType == 0;
-                gcProduceDate.OptionsColumn.AllowEdit = query.SelectedOrder.BillType == 0;
-                gcExpireDate.OptionsColumn.AllowEdit = query.SelectedOrder.BillType == 0;
+                // BillType is OrderTypes.Purchase. For any other type, the values copied from the order stay fixed.
+                gcBatchNo.OptionsColumn.AllowEdit = query.SelectedOrder.BillType == OrderTypes.Purchase;
+                gcProduceDate.OptionsColumn.AllowEdit = query.SelectedOrder.BillType == OrderTypes.Purchase;
+                gcExpireDate.OptionsColumn.AllowEdit = query.SelectedOrder.BillType == OrderTypes.Purchase;
             }
         }
 

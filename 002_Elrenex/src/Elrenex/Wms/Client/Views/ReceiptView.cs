@@ -10,6 +10,7 @@ using Elrenex.Wms.Web.Domain;
 using Elrenex.Wms.Web.Enums;
 using Elrenex.Wms.Web.Reponse;
 using Elrenex.Wms.Web.Reqeust;
+using Elrenex.Wms.Client.Common;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -478,7 +479,7 @@ namespace Elrenex.Wms.Client.Views
         {
             IWebClient client = this.GetService<IWebClient>();
             QueryDictItemRequest request = new QueryDictItemRequest();
-            request.DictCode = "0003";
+            request.DictCode = DictCode.CONVEYANCE_MODE;
             QueryDictItemResponse response = await client.ExecuteAsync(request);
             if (response.IsSuccess())
             {
@@ -492,7 +493,7 @@ namespace Elrenex.Wms.Client.Views
         {
             IWebClient client = this.GetService<IWebClient>();
             QueryDictItemRequest request = new QueryDictItemRequest();
-            request.DictCode = "0001";
+            request.DictCode = DictCode.CONVEYANCE;
             QueryDictItemResponse response = await client.ExecuteAsync(request);
             if (response.IsSuccess())
             {
@@ -504,7 +505,7 @@ namespace Elrenex.Wms.Client.Views
         {
             IWebClient client = this.GetService<IWebClient>();
             QueryDictItemRequest request = new QueryDictItemRequest();
-            request.DictCode = "0002";
+            request.DictCode = DictCode.TEMP_CONTROL_MODE;
             QueryDictItemResponse response = await client.ExecuteAsync(request);
             if (response.IsSuccess())
             {
@@ -516,7 +517,7 @@ namespace Elrenex.Wms.Client.Views
         {
             IWebClient client = this.GetService<IWebClient>();
             QueryDictItemRequest request = new QueryDictItemRequest();
-            request.DictCode = "0004";
+            request.DictCode = DictCode.TEMP_CONTROL_STATE;
             QueryDictItemResponse response = await client.ExecuteAsync(request);
             if (response.IsSuccess())
             {

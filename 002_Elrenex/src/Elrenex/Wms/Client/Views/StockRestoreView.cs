@@ -6,6 +6,7 @@ using Elrenex.Wms.Client.Forms;
 using Elrenex.Wms.Web;
 using Elrenex.Wms.Web.Domain;
 using Elrenex.Wms.Web.Reqeust;
+using Elrenex.Wms.Client.Common;
 
 namespace Elrenex.Wms.Client.Views
 {
@@ -14,7 +15,7 @@ namespace Elrenex.Wms.Client.Views
     /// </summary>
     public class StockRestoreView : StockBillView<StockRestoreItem>
     {
-        public StockRestoreView() : base("0009")
+        public StockRestoreView() : base(DictCode.STOP_RESUME_REASON)
         {
             btnPick.Text = "引用停售单(&R)";
             AddColumn("停售数量", "StopQty", 80);

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Elrenex.Wms.Web;
 using Elrenex.Wms.Web.Domain;
 using Elrenex.Wms.Web.Reqeust;
+using Elrenex.Wms.Client.Common;
 
 namespace Elrenex.Wms.Client.Views
 {
@@ -12,7 +13,7 @@ namespace Elrenex.Wms.Client.Views
     /// </summary>
     public class StockStopView : StockBillView<StockStopItem>
     {
-        public StockStopView() : base("0006")
+        public StockStopView() : base(DictCode.STOP_REASON)
         {
             AddColumn("库存数量", "StockQty", 80);
             AddColumn("占用数量", "OccupyQty", 80);
