@@ -1190,12 +1190,12 @@ namespace Elrenex.Wms.Client.Views
         /// <summary>
         /// Adds batches already entered on other rows of the same ware.
         /// </summary>
-        private void FillBatchs(CheckItem receiptItem, List<Batch> batchs)
+        private void FillBatchs(CheckItem checkItem, List<Batch> batchs)
         {
             //从单据中查询已经登记的批号
             if (bsItems.DataSource is IList<CheckItem> items)
             {
-                var oldItems = items.Where(x => x.WareId == receiptItem.WareId);
+                var oldItems = items.Where(x => x.WareId == checkItem.WareId);
                 foreach (var item in oldItems)
                 {
                     // A row is added only when its batch and both dates are filled and the server
@@ -1582,8 +1582,8 @@ namespace Elrenex.Wms.Client.Views
             List<CheckItem> items = new List<CheckItem>();
             indexes.ForEach(x => items.Add(gvItems.GetRow(x) as CheckItem));
             //选中记录中的品种是否一致
-            var groups = items.Select(x => x.WareId).Distinct().Count();
-            if (groups > 1)
+            var wareCount = items.Select(x => x.WareId).Distinct().Count();
+            if (wareCount > 1)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show(this, "请选择相同品种！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;

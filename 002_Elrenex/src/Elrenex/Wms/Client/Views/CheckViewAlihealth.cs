@@ -633,13 +633,13 @@ namespace Elrenex.Wms.Client.Views
         private GridColumn GetNextEditColumn(GridView gridView, GridColumn column)
         {
             var sortedColumns = gridView.Columns.OrderBy(x => x.VisibleIndex);
-            var greaterColumns = sortedColumns.Where(x => x.VisibleIndex > column.VisibleIndex).ToList();
-            for (int i = 0; i < greaterColumns.Count; i++)
+            var nextColumns = sortedColumns.Where(x => x.VisibleIndex > column.VisibleIndex).ToList();
+            for (int i = 0; i < nextColumns.Count; i++)
             {
-                var value = greaterColumns[i];
-                if (value.OptionsColumn.AllowEdit)
+                var nextColumn = nextColumns[i];
+                if (nextColumn.OptionsColumn.AllowEdit)
                 {
-                    return value;
+                    return nextColumn;
                 }
             }
             return null;

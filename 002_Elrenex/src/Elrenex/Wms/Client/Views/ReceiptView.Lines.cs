@@ -324,13 +324,13 @@ namespace Elrenex.Wms.Client.Views
             // Columns are compared by VisibleIndex, meaning display order, not the order they were
             // added.
             var columns = gridView.Columns.OrderBy(x => x.VisibleIndex);
-            var focusedGridColumns = columns.Where(x => x.VisibleIndex > column.VisibleIndex).ToList();
-            for (int i = 0; i < focusedGridColumns.Count; i++)
+            var nextColumns = columns.Where(x => x.VisibleIndex > column.VisibleIndex).ToList();
+            for (int i = 0; i < nextColumns.Count; i++)
             {
-                var item = focusedGridColumns[i];
-                if (item.OptionsColumn.AllowEdit)
+                var nextColumn = nextColumns[i];
+                if (nextColumn.OptionsColumn.AllowEdit)
                 {
-                    return item;
+                    return nextColumn;
                 }
             }
             return null;

@@ -112,10 +112,10 @@ namespace Elrenex.Wms.Client.Views
                 XtraMessageBox.Show(this, "请选择要修改的记录！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
-        private void Edit(User role)
+        private void Edit(User user)
         {
             var form = new frmUser();
-            form.User = role;
+            form.User = user;
             form.ShowDialog(this);
             if (form.IsChanged)
             {
@@ -171,9 +171,9 @@ namespace Elrenex.Wms.Client.Views
             {
                 // Handles that do not map to a User, such as group rows, return no User and are
                 // skipped, so only real records are sent for deletion.
-                if (gvItems.GetRow(x) is User org)
+                if (gvItems.GetRow(x) is User user)
                 {
-                    users.Add(org);
+                    users.Add(user);
                 }
             });
             // The rows are gathered before asking, and nothing is sent if the user cancels.
