@@ -10,7 +10,7 @@ if [ -n "${missing:-}" ]; then
     DEBIAN_FRONTEND=noninteractive apt-get install -y --no-install-recommends $missing
 fi
 gcc -shared -fPIC -O2 -Wall -o libVideoInput.so VideoInput.c -ljpeg -lz
-for dir in ../../002_Elrenex/bin/Debug/net48 ../../tests/Elrenex.Tests/bin/Debug/net48; do
+for dir in ../../Elrenex.Wms.Client/bin/Debug/net48 ../../tests/Elrenex.Tests/bin/Debug/net48; do
     [ -d "$dir" ] && cp libVideoInput.so "$dir/"
 done
 echo "libVideoInput.so built"
