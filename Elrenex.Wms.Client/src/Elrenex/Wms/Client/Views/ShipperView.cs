@@ -46,7 +46,7 @@ namespace Elrenex.Wms.Client.Views
         private DevExpress.XtraEditors.TextEdit textEdit2;
         private DevExpress.XtraEditors.TextEdit txtABC;
         private DevExpress.XtraEditors.TextEdit txtName;
-        private DevExpress.XtraEditors.TextEdit Name1TextEdit;
+        private DevExpress.XtraEditors.TextEdit TelTextEdit;
         private DevExpress.XtraEditors.TextEdit textEdit5;
         private DevExpress.XtraEditors.TextEdit textEdit4;
         private DevExpress.XtraEditors.TextEdit textEdit3;
@@ -54,7 +54,7 @@ namespace Elrenex.Wms.Client.Views
         private LayoutControlItem ItemForName;
         private LayoutControlItem layoutControlItem1;
         private LayoutControlItem layoutControlItem5;
-        private LayoutControlItem ItemForName1;
+        private LayoutControlItem ItemForTel;
         private LayoutControlItem layoutControlItem2;
         private LayoutControlItem layoutControlItem3;
         private LayoutControlItem layoutControlItem4;
@@ -587,7 +587,7 @@ namespace Elrenex.Wms.Client.Views
             CodeTextEdit = new DevExpress.XtraEditors.TextEdit();
             textEdit2 = new DevExpress.XtraEditors.TextEdit();
             txtABC = new DevExpress.XtraEditors.TextEdit();
-            Name1TextEdit = new DevExpress.XtraEditors.TextEdit();
+            TelTextEdit = new DevExpress.XtraEditors.TextEdit();
             Root = new DevExpress.XtraLayout.LayoutControlGroup();
             layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
             layoutControlItem6 = new DevExpress.XtraLayout.LayoutControlItem();
@@ -600,7 +600,7 @@ namespace Elrenex.Wms.Client.Views
             ItemForName = new DevExpress.XtraLayout.LayoutControlItem();
             layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
             layoutControlItem5 = new DevExpress.XtraLayout.LayoutControlItem();
-            ItemForName1 = new DevExpress.XtraLayout.LayoutControlItem();
+            ItemForTel = new DevExpress.XtraLayout.LayoutControlItem();
             layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
             layoutControlItem3 = new DevExpress.XtraLayout.LayoutControlItem();
             layoutControlItem4 = new DevExpress.XtraLayout.LayoutControlItem();
@@ -640,7 +640,7 @@ namespace Elrenex.Wms.Client.Views
             ((System.ComponentModel.ISupportInitialize)CodeTextEdit.Properties).BeginInit();
             ((System.ComponentModel.ISupportInitialize)textEdit2.Properties).BeginInit();
             ((System.ComponentModel.ISupportInitialize)txtABC.Properties).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)Name1TextEdit.Properties).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)TelTextEdit.Properties).BeginInit();
             ((System.ComponentModel.ISupportInitialize)Root).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlGroup1).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem6).BeginInit();
@@ -653,7 +653,7 @@ namespace Elrenex.Wms.Client.Views
             ((System.ComponentModel.ISupportInitialize)ItemForName).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem1).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem5).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)ItemForName1).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)ItemForTel).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem2).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem3).BeginInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem4).BeginInit();
@@ -699,7 +699,7 @@ namespace Elrenex.Wms.Client.Views
             layoutControl1.Controls.Add(textEdit2);
             layoutControl1.Controls.Add(txtABC);
             layoutControl1.Controls.Add(txtName);
-            layoutControl1.Controls.Add(Name1TextEdit);
+            layoutControl1.Controls.Add(TelTextEdit);
             layoutControl1.Cursor = System.Windows.Forms.Cursors.Default;
             layoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             layoutControl1.Location = new System.Drawing.Point(0, 42);
@@ -1135,16 +1135,16 @@ namespace Elrenex.Wms.Client.Views
             txtABC.StyleController = layoutControl1;
             txtABC.TabIndex = 2;
             // 
-            // Name1TextEdit
+            // TelTextEdit
             // 
-            Name1TextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", bindingSource, "Tel", true));
-            Name1TextEdit.EnterMoveNextControl = true;
-            Name1TextEdit.Location = new System.Drawing.Point(414, 73);
-            Name1TextEdit.Name = "Name1TextEdit";
-            Name1TextEdit.Properties.MaxLength = 50;
-            Name1TextEdit.Size = new System.Drawing.Size(250, 20);
-            Name1TextEdit.StyleController = layoutControl1;
-            Name1TextEdit.TabIndex = 4;
+            TelTextEdit.DataBindings.Add(new System.Windows.Forms.Binding("EditValue", bindingSource, "Tel", true));
+            TelTextEdit.EnterMoveNextControl = true;
+            TelTextEdit.Location = new System.Drawing.Point(414, 73);
+            TelTextEdit.Name = "TelTextEdit";
+            TelTextEdit.Properties.MaxLength = 50;
+            TelTextEdit.Size = new System.Drawing.Size(250, 20);
+            TelTextEdit.StyleController = layoutControl1;
+            TelTextEdit.TabIndex = 4;
             // 
             // Root
             // 
@@ -1209,7 +1209,7 @@ namespace Elrenex.Wms.Client.Views
             // 
             // layoutControlGroup3
             // 
-            layoutControlGroup3.Items.AddRange(new BaseLayoutItem[] { ItemForCode, ItemForName, layoutControlItem1, layoutControlItem5, ItemForName1, layoutControlItem2, layoutControlItem3, layoutControlItem4, layoutControlItem7 });
+            layoutControlGroup3.Items.AddRange(new BaseLayoutItem[] { ItemForCode, ItemForName, layoutControlItem1, layoutControlItem5, ItemForTel, layoutControlItem2, layoutControlItem3, layoutControlItem4, layoutControlItem7 });
             layoutControlGroup3.Location = new System.Drawing.Point(0, 0);
             layoutControlGroup3.Name = "layoutControlGroup3";
             layoutControlGroup3.Size = new System.Drawing.Size(990, 181);
@@ -1254,16 +1254,16 @@ namespace Elrenex.Wms.Client.Views
             layoutControlItem5.Text = "联系人";
             layoutControlItem5.TextSize = new System.Drawing.Size(56, 14);
             // 
-            // ItemForName1
+            // ItemForTel
             // 
-            ItemForName1.Control = Name1TextEdit;
-            ItemForName1.Location = new System.Drawing.Point(322, 24);
-            ItemForName1.Name = "ItemForName1";
-            ItemForName1.OptionsTableLayoutItem.ColumnIndex = 1;
-            ItemForName1.OptionsTableLayoutItem.RowIndex = 1;
-            ItemForName1.Size = new System.Drawing.Size(322, 24);
-            ItemForName1.Text = "联系电话";
-            ItemForName1.TextSize = new System.Drawing.Size(56, 14);
+            ItemForTel.Control = TelTextEdit;
+            ItemForTel.Location = new System.Drawing.Point(322, 24);
+            ItemForTel.Name = "ItemForTel";
+            ItemForTel.OptionsTableLayoutItem.ColumnIndex = 1;
+            ItemForTel.OptionsTableLayoutItem.RowIndex = 1;
+            ItemForTel.Size = new System.Drawing.Size(322, 24);
+            ItemForTel.Text = "联系电话";
+            ItemForTel.TextSize = new System.Drawing.Size(56, 14);
             // 
             // layoutControlItem2
             // 
@@ -1435,7 +1435,7 @@ namespace Elrenex.Wms.Client.Views
             ((System.ComponentModel.ISupportInitialize)CodeTextEdit.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)textEdit2.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)txtABC.Properties).EndInit();
-            ((System.ComponentModel.ISupportInitialize)Name1TextEdit.Properties).EndInit();
+            ((System.ComponentModel.ISupportInitialize)TelTextEdit.Properties).EndInit();
             ((System.ComponentModel.ISupportInitialize)Root).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlGroup1).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem6).EndInit();
@@ -1448,7 +1448,7 @@ namespace Elrenex.Wms.Client.Views
             ((System.ComponentModel.ISupportInitialize)ItemForName).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem1).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem5).EndInit();
-            ((System.ComponentModel.ISupportInitialize)ItemForName1).EndInit();
+            ((System.ComponentModel.ISupportInitialize)ItemForTel).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem2).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem3).EndInit();
             ((System.ComponentModel.ISupportInitialize)layoutControlItem4).EndInit();
