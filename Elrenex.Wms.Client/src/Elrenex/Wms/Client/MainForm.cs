@@ -18,6 +18,7 @@ using Elrenex.Wms.Web;
 using System.Linq;
 using Elrenex.Wms.Web.Reponse;
 using Elrenex.Wms.Web.Reqeust;
+using Elrenex.Wms.Client.Common;
 
 namespace Elrenex.Wms.Client
 {
@@ -104,7 +105,7 @@ namespace Elrenex.Wms.Client
         private async Task<bool> GetCloseTipsConfigAsync()
         {
             var request = new ConfigGetRequest();
-            request.Code = "900100";
+            request.Code = ConfigCode.SYSTEM_CLOSE_PAGE_TIPS;
 
             IWebClient client = this.GetService<IWebClient>();
             ConfigGetResponse response = await client.ExecuteAsync(request);

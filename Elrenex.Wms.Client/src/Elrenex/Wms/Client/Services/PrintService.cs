@@ -4,6 +4,7 @@ using Elrenex.Wms.Web;
 using Elrenex.Wms.Web.Domain;
 using Elrenex.Wms.Web.Reponse;
 using Elrenex.Wms.Web.Reqeust;
+using Elrenex.Wms.Client.Common;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;
@@ -67,7 +68,7 @@ namespace Elrenex.Wms.Client.Services
             // True only when the server returns a config value that bool.TryParse reads as true,
             // e.g. "True" or "true". "1", a missing value or a failed request all keep the
             // single-template path.
-            var flag = await GetBoolCheckConfigAsync("900102");
+            var flag = await GetBoolCheckConfigAsync(ConfigCode.SYSTEM_MULTIPLE_REPORTS_PRINT);
             if (flag)
             {
                 // PreviewBySelect is async void and is not awaited, so Preview returns before the
@@ -115,7 +116,7 @@ namespace Elrenex.Wms.Client.Services
         }
         public async void Print(string code, IDictionary<string, Object> args = null)
         {
-            var flag = await GetBoolCheckConfigAsync("900102");
+            var flag = await GetBoolCheckConfigAsync(ConfigCode.SYSTEM_MULTIPLE_REPORTS_PRINT);
             if (flag)
             {
                 // Not awaited, so Print returns before the selection dialog and printing finish.
@@ -169,7 +170,7 @@ namespace Elrenex.Wms.Client.Services
         /// </summary>
         public async Task<bool> PrintDirectAsync(string code, string printer,IDictionary<string, Object> args = null, bool throwError = true)
         {
-            var flag = await GetBoolCheckConfigAsync("900102");
+            var flag = await GetBoolCheckConfigAsync(ConfigCode.SYSTEM_MULTIPLE_REPORTS_PRINT);
             if (flag)
             {
                 // Awaited here, unlike in Preview and Print, so the caller still gets the outcome

@@ -12,6 +12,7 @@ using Elrenex.Wms.Web.Domain;
 using Elrenex.Wms.Web.Reponse;
 using Elrenex.Wms.Web.Reqeust;
 using Elrenex.Windows.Forms;
+using Elrenex.Wms.Client.Common;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -146,7 +147,7 @@ namespace Elrenex.Wms.Client.Views
         private async Task<bool> GetCloseTipsConfigAsync()
         {
             ConfigGetRequest request = new ConfigGetRequest();
-            request.Code = "900101";
+            request.Code = ConfigCode.SYSTEM_CLOSE_BATCHNO_TIPS;
             var response = await this.GetService<IWebClient>().ExecuteAsync(request);
             if (response.IsSuccess())
             {
@@ -164,7 +165,7 @@ namespace Elrenex.Wms.Client.Views
         {
             var client = this.GetService<IWebClient>();
             ConfigGetRequest request = new ConfigGetRequest();
-            request.Code = "100009";
+            request.Code = ConfigCode.IN_NEARLY_USE_DEFAULT;
             var response = await client.ExecuteAsync(request);
             if (response.IsSuccess())
             {
@@ -180,7 +181,7 @@ namespace Elrenex.Wms.Client.Views
         {
             var client = this.GetService<IWebClient>();
             ConfigGetRequest request = new ConfigGetRequest();
-            request.Code = "100010";
+            request.Code = ConfigCode.IN_NEARLY_DEFAULT_DAYS;
             var response = await client.ExecuteAsync(request);
             if (response.IsSuccess())
             {
@@ -389,7 +390,7 @@ namespace Elrenex.Wms.Client.Views
         {
             var client = this.GetService<IWebClient>();
             ConfigGetRequest request = new ConfigGetRequest();
-            request.Code = "100001";
+            request.Code = ConfigCode.IN_CHECK_SCAN_CODE;
             var response = await client.ExecuteAsync(request);
             if (response.IsSuccess())
             {
@@ -407,7 +408,7 @@ namespace Elrenex.Wms.Client.Views
         {
             var client = this.GetService<IWebClient>();
             ConfigGetRequest request = new ConfigGetRequest();
-            request.Code = "100003";
+            request.Code = ConfigCode.IN_CHECK_EXPIRED;
             var response = await client.ExecuteAsync(request);
             if (response.IsSuccess())
             {
@@ -424,7 +425,7 @@ namespace Elrenex.Wms.Client.Views
         {
             var client = this.GetService<IWebClient>();
             ConfigGetRequest request = new ConfigGetRequest();
-            request.Code = "100006";
+            request.Code = ConfigCode.IN_CHECK_PRODUCE_DATE;
             var response = await client.ExecuteAsync(request);
             if (response.IsSuccess())
             {
@@ -440,7 +441,7 @@ namespace Elrenex.Wms.Client.Views
         {
             var client = this.GetService<IWebClient>();
             ConfigGetRequest request = new ConfigGetRequest();
-            request.Code = "100005";
+            request.Code = ConfigCode.IN_CHECK_BATCH_NO;
             var response = await client.ExecuteAsync(request);
             if (response.IsSuccess())
             {
@@ -456,7 +457,7 @@ namespace Elrenex.Wms.Client.Views
         {
             var client = this.GetService<IWebClient>();
             ConfigGetRequest request = new ConfigGetRequest();
-            request.Code = "100008";
+            request.Code = ConfigCode.IN_NEARLY_DATE_STOP;
             var response = await client.ExecuteAsync(request);
             if (response.IsSuccess())
             {

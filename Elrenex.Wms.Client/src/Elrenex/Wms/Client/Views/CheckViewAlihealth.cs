@@ -12,6 +12,7 @@ using Elrenex.Wms.Web;
 using Elrenex.Wms.Web.Domain;
 using Elrenex.Wms.Web.Reponse;
 using Elrenex.Wms.Web.Reqeust;
+using Elrenex.Wms.Client.Common;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -70,7 +71,7 @@ namespace Elrenex.Wms.Client.Views
         {
             var client = this.GetService<IWebClient>();
             var request = new ConfigGetRequest();
-            request.Code = "100003";
+            request.Code = ConfigCode.IN_CHECK_EXPIRED;
             var response = await client.ExecuteAsync(request);
             if (response.IsSuccess())
             {
@@ -86,7 +87,7 @@ namespace Elrenex.Wms.Client.Views
         {
             var client = this.GetService<IWebClient>();
             var request = new ConfigGetRequest();
-            request.Code = "100006";
+            request.Code = ConfigCode.IN_CHECK_PRODUCE_DATE;
             var response = await client.ExecuteAsync(request);
             if (response.IsSuccess())
             {
@@ -102,7 +103,7 @@ namespace Elrenex.Wms.Client.Views
         {
             var client = this.GetService<IWebClient>();
             var request = new ConfigGetRequest();
-            request.Code = "100005";
+            request.Code = ConfigCode.IN_CHECK_BATCH_NO;
             var response = await client.ExecuteAsync(request);
             if (response.IsSuccess())
             {
@@ -741,7 +742,7 @@ namespace Elrenex.Wms.Client.Views
         {
             var client = this.GetService<IWebClient>();
             var request = new ConfigGetRequest();
-            request.Code = "100001";
+            request.Code = ConfigCode.IN_CHECK_SCAN_CODE;
             var response = await client.ExecuteAsync(request);
             if (response.IsSuccess())
             {

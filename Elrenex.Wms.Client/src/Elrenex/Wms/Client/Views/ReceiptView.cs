@@ -319,7 +319,7 @@ namespace Elrenex.Wms.Client.Views
         {
             IWebClient client = this.GetService<IWebClient>();
             ConfigGetRequest request = new ConfigGetRequest();
-            request.Code = "100008";
+            request.Code = ConfigCode.IN_NEARLY_DATE_STOP;
             ConfigGetResponse response = await client.ExecuteAsync(request);
             if (response.IsSuccess())
             {
@@ -336,7 +336,7 @@ namespace Elrenex.Wms.Client.Views
         {
             IWebClient client = this.GetService<IWebClient>();
             ConfigGetRequest request = new ConfigGetRequest();
-            request.Code = "100009";
+            request.Code = ConfigCode.IN_NEARLY_USE_DEFAULT;
             ConfigGetResponse response = await client.ExecuteAsync(request);
             if (response.IsSuccess())
             {
@@ -351,7 +351,7 @@ namespace Elrenex.Wms.Client.Views
         {
             IWebClient client = this.GetService<IWebClient>();
             ConfigGetRequest request = new ConfigGetRequest();
-            request.Code = "100010";
+            request.Code = ConfigCode.IN_NEARLY_DEFAULT_DAYS;
             ConfigGetResponse response = await client.ExecuteAsync(request);
             if (response.IsSuccess())
             {
@@ -375,7 +375,7 @@ namespace Elrenex.Wms.Client.Views
             // Setting "900101" is read like the others: only a parsed value of 1 turns it on, and
             // any failure returns false.
             ConfigGetRequest request = new ConfigGetRequest();
-            request.Code = "900101";
+            request.Code = ConfigCode.SYSTEM_CLOSE_BATCHNO_TIPS;
             ConfigGetResponse response = await this.GetService<IWebClient>().ExecuteAsync(request);
             if (response.IsSuccess())
             {
@@ -462,7 +462,7 @@ namespace Elrenex.Wms.Client.Views
         {
             IWebClient client = this.GetService<IWebClient>();
             ConfigGetRequest request = new ConfigGetRequest();
-            request.Code = "100007";
+            request.Code = ConfigCode.IN_RETURN_EDIT_DATE;
             ConfigGetResponse response = await client.ExecuteAsync(request);
             if (response.IsSuccess())
             {
