@@ -570,9 +570,9 @@ namespace Elrenex.Wms.Client.Views
                         mainItem.ArrivalQty += receiptItem.ArrivalQty;
                         mainItem.Qty += receiptItem.Qty;
                         mainItem.RejectQty += receiptItem.RejectQty;
-                        var packageQty = mainItem.PackageQty > 0 ? mainItem.PackageQty : 1;
-                        mainItem.PCS = Math.Truncate(mainItem.Qty / packageQty);
-                        mainItem.LCL = mainItem.Qty - mainItem.PCS * packageQty;
+                        var pcsAndLcl = CalcPcsAndLclQty(mainItem.Qty, mainItem.PackageQty);
+                        mainItem.PCS = pcsAndLcl.Item1;
+                        mainItem.LCL = pcsAndLcl.Item2;
                     }
 
                     this.bsItems.RemoveCurrent();
