@@ -13,7 +13,7 @@ namespace Elrenex.Wms.Client.AutoUpdate
     {
         private static string APP_CODE = "0003";
 
-        private const string URL = "http://203.0.113.10";
+        private const string URL = "https://203.0.113.10";
         /**
          * 检查出来一个APP对象，否则null
          */
