@@ -633,7 +633,7 @@ namespace Elrenex.Wms.Client.Common
         /// <summary>
         /// 取消
         /// </summary>
-        public const string IN_RECEIPTSEARCH_CANCEL = "in.receiptsearch.search.cancel";
+        public const string IN_RECEIPTSEARCH_CANCEL = "in.receiptsearch.cancel";
         #endregion
 
         #region 出库管理

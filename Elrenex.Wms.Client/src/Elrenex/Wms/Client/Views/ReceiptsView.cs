@@ -17,7 +17,7 @@ namespace Elrenex.Wms.Client.Views
         {
             SearchAuthority("in.receiptsearch.refresh", "in.receipt.search");
             AddButton("查看(&V)", View, "in.receiptsearch.view", "in.receipt.view");
-            AddButton("取消(&C)", () => Act("取消", x => x.State == 0 || x.State == 1, "请选择待审核或已审核的单据！", async (client, x) => await client.ExecuteAsync(new CancelReceiptRequest { Id = x.Id })), "in.receiptsearch.search.cancel", "in.receipt.cancel");
+            AddButton("取消(&C)", () => Act("取消", x => x.State == 0 || x.State == 1, "请选择待审核或已审核的单据！", async (client, x) => await client.ExecuteAsync(new CancelReceiptRequest { Id = x.Id })), "in.receiptsearch.cancel", "in.receipt.cancel");
 
             AddBillColumn("单号", "Code", 140);
             AddBillColumn("状态", "State", 70);
