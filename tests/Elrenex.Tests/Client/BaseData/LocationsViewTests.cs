@@ -92,9 +92,10 @@ namespace Elrenex.Tests.Client.BaseData
             var deleted = Grid(recycle, Server.Server.Store.Get("location").Count(x => (bool?)x["Deleted"] == true));
             Focus(deleted, "D-01");
             deleted.SelectRow(deleted.FocusedRowHandle);
+            var count = deleted.RowCount;
             Click(Get<SimpleButton>(recycle, "btnRestore"));
             Pump(() => (bool)Stored("location", "D-01")["Deleted"] == false);
-            Grid(recycle, deleted.RowCount - 1);
+            Grid(recycle, count - 1);
         }
 
         [Fact]
